@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Arrow : MonoBehaviour
+{
+
+    public void Start()
+    {
+    }
+    
+    public void Update()
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ChainSwitchThree : MonoBehaviour
+{
+	
+	public int hasi = 1;
+	public static float RecordedX;
+	public static float RecordedY;
+	public Material mate_no01;
+	public Material mate_no02;
+	
+	public void Start() {
+		
+	}
+	
+	public void FixedUpdate() {
+		
+		if (hasi ==0){
+			RecordedX = transform.position.x;
+			RecordedY = transform.position.y;	
+		}
+
+		
+		if (Gadget.EnemyTurnOrders[3]==5000){
+			renderer.material = mate_no02;
+		}else{
+			renderer.material = mate_no01;
+		}
+	
+	}
+	
+}

@@ -1,0 +1,128 @@
+using System;
+
+[System.SerializableAttribute()]
+public class TouchMover : UnityEngine.MonoBehaviour
+{
+    private int osu;
+
+    public UnityEngine.Material mate_no01;
+
+    public UnityEngine.Material mate_no02;
+
+    public UnityEngine.AudioClip koukaon;
+
+    public TouchMover()
+    {
+    }
+    public virtual void PlaySound()
+    {
+        if (((UnityEngine.Object)(this.koukaon))) 
+        {
+            ((UnityEngine.Component)this).audio.clip = this.koukaon;
+            ((UnityEngine.Component)this).audio.Play();
+        }
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        UnityEngine.Vector3 posX;
+        float newX;
+        UnityEngine.Vector3 posY;
+        float newY;
+        UnityEngine.Vector3 posZ;
+        int newZ;
+        UnityEngine.Vector3 hiddenPos;
+        int hiddenX;
+        if((Gadget.Wobble == 3)) 
+        {
+            newX = (batorumyugoki.PositionX - 4);
+            posX = ((UnityEngine.Component)this).transform.position;
+            posX.x = newX;
+            ((UnityEngine.Component)this).transform.position = posX;
+            newY = (batorumyugoki.PositionY + 2);
+            posY = ((UnityEngine.Component)this).transform.position;
+            posY.y = newY;
+            ((UnityEngine.Component)this).transform.position = posY;
+            newZ = -40;
+            posZ = ((UnityEngine.Component)this).transform.position;
+            posZ.z = newZ;
+            ((UnityEngine.Component)this).transform.position = posZ;
+        }
+        else
+        {
+            hiddenX = -1000;
+            hiddenPos = ((UnityEngine.Component)this).transform.position;
+            hiddenPos.x = hiddenX;
+            ((UnityEngine.Component)this).transform.position = hiddenPos;
+        }
+        ((UnityEngine.Component)this).transform.Rotate(0, 0, 1);
+        if (((Gadget.Wobble == 3) 
+                    && (Gadget.batorubamen == 1)))
+        {
+            ((UnityEngine.Component)this).renderer.material = this.mate_no01;
+        }
+        else
+        {
+            ((UnityEngine.Component)this).renderer.material = this.mate_no02;
+        }
+        if (this.osu > 1) 
+        {
+            this.osu++;
+        }
+        if (this.osu > 5) 
+        {
+            this.osu = 0;
+        }
+        if (this.osu == 1) 
+        {
+            Gadget.batorubamen = 6;
+            Gadget.dame = Gadget.Power;
+            Gadget.dame1 = Gadget.dame;
+            Gadget.dame10 = Gadget.dame;
+            this.PlaySound();
+            this.osu = 2;
+        }
+        if (((Gadget.Wobble == 3) 
+                    && (Gadget.batorubamen == 1))) 
+        {
+            if (UnityEngine.Input.touchCount > 0) 
+            {
+                if (((UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began) 
+                            && (((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
+                                == ((UnityEngine.Object)Gadget.selectedGameObject)) 
+                            && (this.osu == 0))) 
+                {
+                    ((UnityEngine.Component)this).rigidbody.isKinematic = false;
+                    this.osu = 1;
+                }
+                if (((UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended) 
+                            && (((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
+                                == ((UnityEngine.Object)Gadget.selectedGameObject)) 
+                            && (this.osu == 0))) 
+                {
+                    this.osu = 1;
+                }
+            }
+
+            if ((((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
+                        == ((UnityEngine.Object)Gadget.selectedGameObject))) 
+            {
+                if ((UnityEngine.Input.GetMouseButtonDown(0) 
+                            && (this.osu == 0))) 
+                {
+                    this.osu = 1;
+                }
+            }
+
+        }
+
+    }
+
+    public virtual void Main()
+    {
+    }
+}

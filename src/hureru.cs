@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class hureru : MonoBehaviour {
+	public int EnemyDirection;
+
+	// Use this for initialization
+        public void Start () {
+	}
+	
+	// Update is called once per frame
+        public void Update () {
+	}
+        public void OnTriggerEnter(Collider collider) {
+            EnemyMover kantiugoki = (EnemyMover) collider.GetComponent(typeof(EnemyMover));
+            if (kantiugoki == null) return;
+            Gadget.tekinomuki = EnemyDirection;
+	}
+}

@@ -1,0 +1,232 @@
+using UnityEngine;
+
+public class tekisenaka : MonoBehaviour
+{
+	public int sugata = 0;
+	
+	public int TekiIndex = 0;
+	
+	public int FrameCounter = 0;
+	
+	public int Phase = 0;
+	
+	public int Direction = 0;
+	
+	public int Timer = 0;
+	
+	public int Stage = 0;
+	
+	public Material mate_no01;
+	public Material mate_no02;
+	public Material mate_no03;
+	public Material mate_no04;
+	
+	public virtual void  Start (){}
+	public virtual void  FixedUpdate (){
+		
+		
+		
+		
+		
+										if(Gadget.tekinoe[TekiIndex]==1)sugata= 4;
+		if(Gadget.tekinoe[TekiIndex]==2)sugata= 2;
+		if(Gadget.tekinoe[TekiIndex]==3)sugata= 1;
+		if(Gadget.tekinoe[TekiIndex]==4)sugata= 0;
+		
+		if(Gadget.tekinoe[TekiIndex]==5)sugata= 7;
+		if(Gadget.tekinoe[TekiIndex]==6)sugata= 6;
+		if(Gadget.tekinoe[TekiIndex]==7)sugata= 5;
+		if(Gadget.tekinoe[TekiIndex]==8)sugata= 8;
+		
+		if(Gadget.tekinoe[TekiIndex]==9)sugata= 9;
+		if(Gadget.tekinoe[TekiIndex]==10)sugata= 10;
+		if(Gadget.tekinoe[TekiIndex]==11)sugata= 11;
+		if(Gadget.tekinoe[TekiIndex]==12)sugata= 12;
+		
+		if(Gadget.tekinoe[TekiIndex]==13)sugata= 13;
+		if(Gadget.tekinoe[TekiIndex]==14)sugata= 14;
+		if(Gadget.tekinoe[TekiIndex]==15)sugata= 15;
+		if(Gadget.tekinoe[TekiIndex]==16)sugata= 16;
+		
+		if(Gadget.tekinoe[TekiIndex]==17)sugata= 18;
+		if(Gadget.tekinoe[TekiIndex]==18)sugata= 18;
+		if(Gadget.tekinoe[TekiIndex]==19)sugata= 18;
+		if(Gadget.tekinoe[TekiIndex]==20)sugata= 18;
+		
+		if(Gadget.tekinoe[TekiIndex]==21)sugata= 21;
+		
+		if(Gadget.tekinoe[TekiIndex]==101)sugata= 0;
+		if(Gadget.tekinoe[TekiIndex]==102)sugata= 1;
+		if(Gadget.tekinoe[TekiIndex]==103)sugata= 2;
+		if(Gadget.tekinoe[TekiIndex]==104)sugata= 5;
+		
+		if(Gadget.tekinoe[TekiIndex]==201)sugata= 5;
+		
+		if(Gadget.tekinoe[TekiIndex]==500)sugata= 17;
+		
+			if(sugata!=6)if(sugata!=17)if(sugata!=21)GetComponent<Renderer>().material=mate_no01;
+		
+		if(sugata==6){
+		GetComponent<Renderer>().material=mate_no02;
+				GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
+		}
+		if(sugata==17){
+		GetComponent<Renderer>().material=mate_no03;
+				GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
+		}
+		if(sugata==21){
+			if(Stage==0){
+					GetComponent<Renderer>().material=mate_no04;
+					GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0,0.5f));
+			}
+			if(Stage==1){
+					GetComponent<Renderer>().material=mate_no04;
+					GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0,0));
+			}
+			if(Stage==2){
+					GetComponent<Renderer>().material=mate_no04;
+					GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
+			}
+		}
+		
+		
+		
+		
+		FrameCounter ++;
+		if(FrameCounter>50){
+		FrameCounter=0;
+		 if (Phase == 0)
+	         Direction = 1;
+	     else
+	         Phase= 0;
+	     Stage ++;
+	     if (Stage >2)
+	         Stage= 0;
+	    }
+	    
+	    Timer ++;
+		if(Timer>20){
+		Timer=0;
+		 if (Direction == 0)
+	         Direction = 1;
+	     else
+	         Direction= 0;
+	    }
+	    
+		
+		
+		if(sugata==17){
+	  	  var b = 3;
+		Vector3 temp = transform.localScale;
+	    temp.x = b;
+	    transform.localScale = temp;
+	    
+	    var bb = 3;
+		Vector3 tempp = transform.localScale;
+	    tempp.y = bb;
+	    transform.localScale = tempp;
+	    
+	    var bbb = 0.2f;
+		Vector3 temppp = transform.localScale;
+	    temppp.z = bbb;
+	    transform.localScale = temppp;
+	    
+	    }
+	    
+	    if(sugata==21){
+	  	  var bbbbb = 3;
+		Vector3 tempppppp = transform.localScale;
+	    tempppppp.x = bbbbb;
+	    transform.localScale = tempppppp;
+	    
+	    var bbb1 = 3;
+		Vector3 tempp1 = transform.localScale;
+	    tempp1.y = bbb1;
+	    transform.localScale = tempp1;
+	    
+	    var bb1 = 0.2f;
+		Vector3 temppp1 = transform.localScale;
+	    temppp1.z = bb1;
+	    transform.localScale = temppp1;
+	    
+	    }
+	    
+	    
+	    
+	    
+	    if(sugata==6){
+		
+		if(transform.localScale.x<0.95f){
+			var bbbb = 0.95f;
+			Vector3 temppppp = transform.localScale;
+		    temppppp.x = bbbb;
+		    transform.localScale = temppppp;
+		}
+	    
+	    
+	    
+		if(transform.localScale.y<0.95f){
+			var bbb2 = 0.95f;
+			Vector3 temppp2 = transform.localScale;
+		    temppp2.y = bbb2;
+		    transform.localScale = temppp2;
+		}
+	    
+	    
+	    
+		
+		if(transform.localScale.x>1.05f){
+			var b6 = 1.05f;
+			Vector3 temp6 = transform.localScale;
+		    temp6.x = b6;
+		    transform.localScale = temp6;
+		}
+	    
+	    
+	    
+		if(transform.localScale.y>1.05f){
+			var bb6 = 1.05f;
+			Vector3 tempp6 = transform.localScale;
+		    tempp6.y = bb6;
+		    transform.localScale = tempp6;
+		}
+	    
+	    
+	    
+	    if(Direction==0){
+			var x = transform.localScale.x + 0.001f;
+			Vector3 temp1 = transform.localScale;
+		    temp1.x = x;
+		    transform.localScale = temp1;
+		
+		
+			var xx = transform.localScale.y + 0.001f;
+			Vector3 temppp1 = transform.localScale;
+		    temppp1.y = xx;
+		    transform.localScale = temppp1;
+		}    
+	    
+	    if(Direction==1){
+			var x1 = transform.localScale.x - 0.001f;
+			Vector3 temp11 = transform.localScale;
+		    temp11.x = x1;
+		    transform.localScale = temp11;
+		
+		
+			var xx1 = transform.localScale.y - 0.001f;
+			Vector3 temppp11 = transform.localScale;
+		    temppp11.y = xx1;
+		    transform.localScale = temppp11;
+		}
+		
+		
+		
+		if(Phase==0)transform.Rotate(0, 0, 0.2f);
+		if(Phase==1)transform.Rotate(0, 0, -0.2f);
+
+		}
+
+	 
+	}
+	public virtual void  Main (){}
+}

@@ -2,11 +2,6 @@ using UnityEngine;
 
 public partial class GadgetInfo : MonoBehaviour
 {
-    public string kotoba;
-    public string kotoba2;
-    public int GadgetIndex;
-    public GUISkin mainmenuSkin;
-
     public void OnGUI()
     {
         GUI.skin = mainmenuSkin;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Boo.Lang;
-using UnityScript.Lang;
 [System.SerializableAttribute()]
 public class HpDisplay : MonoBehaviour
 {

@@ -12,7 +12,7 @@ public class hureru : MonoBehaviour {
         public void Update () {
 	}
         public void OnTriggerEnter(Collider collider) {
-            EnemyMover kantiugoki = (EnemyMover) collider.GetComponent(typeof(EnemyMover));
+            EnemyBehaviour kantiugoki = (EnemyBehaviour) collider.GetComponent(typeof(EnemyBehaviour));
             if (kantiugoki == null) return;
             Gadget.tekinomuki = EnemyDirection;
 	}

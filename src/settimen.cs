@@ -30,7 +30,7 @@ public class settimen : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider collider)
 	{
-		mizu water = (mizu)collider.GetComponent(typeof(mizu));
+		namiuti water = (namiuti)collider.GetComponent(typeof(namiuti));
 		if (!(water == null))
 		{
 			TideTimer += 2;

@@ -755,11 +755,25 @@ public partial class Gadget : MonoBehaviour
 			doaakeru[ScratchIndex] = 0;
 			ScratchIndex++;
 		}
+		ScratchIndex = 0;
+		while (ScratchIndex < 50) {
+			mojiset[ScratchIndex] = 99;
+			poti[ScratchIndex] = 99;
+			ScratchIndex++;
+		}
 		transform.position = new Vector3(transform.position.x, 0.80f, transform.position.z);
 		syokiiti();
 	}
 
 	public void FixedUpdate() {
+		if (Input.GetMouseButtonDown(0) || (0 < Input.touchCount && (Input.GetTouch(0).phase == TouchPhase.Began || Input.GetTouch(0).phase == TouchPhase.Moved))) {
+			Vector3 tapPos = Input.mousePosition;
+			if (0 < Input.touchCount) tapPos = Input.GetTouch(0).position;
+			RaycastHit tapHit;
+			selectedGameObject = null;
+			if (Physics.Raycast(Camera.main.ScreenPointToRay(tapPos), out tapHit)) selectedGameObject = tapHit.collider.gameObject;
+		}
+		if (RestFlag > 0) RestFlag--;
 		SwitchCount++;
 		if (SwitchCount > 50) {
 			if (Gadget.bamen == 9999) Gadget.bamen = 0;

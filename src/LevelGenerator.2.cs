@@ -1,6 +1,24 @@
 using UnityEngine;
 
 public partial class LevelGenerator : MonoBehaviour {
+	public virtual void Start (){
+		int i=0;
+		int j=0;
+		MakeMaps();
+		CellTypes=new int[Width+1][];
+		Belts=new int[Width+1][];
+		for(;i<Width+1;i++){
+			CellTypes[i]=new int[tatehaba+1];
+			Belts[i]=new int[tatehaba+1];
+			j=0;
+			for(;j<tatehaba+1;j++){
+				CellTypes[i][j]=1;
+				Belts[i][j]=1;
+			}
+		}
+		if(Gadget.eria==0 || Gadget.eria==101 || wakaremiti>0 || rasuto==1)LoadFixedLayout();
+		else GenerateLayout();
+	}
 	public virtual void iriguti (){
 		int i=0;
 		int slot=0;

@@ -8,17 +8,11 @@ using Xunit;
 // J01-J03: the title scene (level 0) as the example builds it, driven by clicks on MainMenu's own buttons.
 public class TitleTests
 {
-	readonly string prefs = Path.Combine(Path.GetTempPath(), "title-tests.prefs");
-
 	void Start(int gamedata1 = 0)
 	{
-		Engine.Reset();
-		File.Delete(prefs);
-		Engine.prefsPath = prefs;
+		File.Delete(Play.Prefs);
+		Play.Level(0);
 		if (gamedata1 > 0) PlayerPrefs.SetInt("gamedata1", gamedata1);
-		Engine.SetScreen(640, 960);
-		Engine.LevelLoader = Levels.Load;
-		Engine.LoadLevel(0);
 		Engine.Step();
 	}
 
@@ -92,7 +86,7 @@ public class TitleTests
 		Click("履歴の削除");
 		Engine.Step();
 		Click("ＯＫ");
-		Assert.DoesNotContain("gamedata", File.ReadAllText(prefs));
+		Assert.DoesNotContain("gamedata", File.ReadAllText(Play.Prefs));
 		Assert.Equal((0, 0), (PlayerPrefs.GetInt("gamedata1"), PlayerPrefs.GetInt("gamedata2")));
 		Engine.Step();
 		Assert.Contains("バアルの修練場  0 /10", Texts("Button"));

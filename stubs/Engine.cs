@@ -65,7 +65,7 @@ namespace UnityEngine
 
 		// Mouse held at a screen point (origin bottom left) from the next frame on, until Release.
 		public static void Press(float x, float y) { Input.mousePosition = new Vector3(x, y, 0); Input.held = true; }
-		public static void Release() { Input.held = false; }
+		public static void Release() { Input.held = Input.wasHeld = false; }
 
 		// A one-frame tap at a screen point: pressed for one frame, then released.
 		public static void Tap(float x, float y)

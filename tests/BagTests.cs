@@ -117,4 +117,90 @@ public class BagTests
 		Engine.Step();
 		Assert.Equal(0, Gadget.RestFlag);
 	}
+
+	static GameObject Key(int code) { return Engine.objects.Single(g => g.name == "waku(Clone)" && g.GetComponent<Fingertip>().CellCode == code); }
+	static float PointaX() { return Find("pointa").transform.position.x; }
+
+	[Fact]
+	public void WordScreenLaysKeysMovesThePointerAndGouseiClosesIt()
+	{
+		Field();
+		Make("GridSpawner", 0, 0, 0, typeof(GridSpawner));
+		(Gadget.houbi, pointa.pointo, Gadget.gajye_setumei[0], Gadget.gajye_cost[0]) = (0, 0, "炎", 3);
+		for (int i = 0; i < 7; i++) Gadget.namae[i] = i < 3 ? "ホノオ"[i].ToString() : "";
+		Tap(Find("ScreenSwitcher"));
+		Assert.Equal(3, Gadget.bamen);
+		Assert.True(Played("ScreenSwitcher"));
+		Engine.Step();
+		int[] codes = Enumerable.Range(0, 77).Select(c => c == 36 || c == 38 || c == 49 ? -100 : c).OrderBy(c => c).ToArray();
+		Assert.Equal(codes, Engine.objects.Where(g => g.name == "waku(Clone)").Select(g => g.GetComponent<Fingertip>().CellCode).OrderBy(c => c));
+		Assert.Contains("[ホノオ]のガジェットを練成した！", Engine.drawn.Select(d => d.text));
+		Assert.Contains("炎\n使用回数3回。", Engine.drawn.Select(d => d.text));
+		Tap(Key(12), 2);
+		Assert.Equal((1, 12, -2.5f), (pointa.pointo, pointa.erabu, PointaX()));
+		Tap(Key(75), 2);
+		Assert.Equal((0, 99, -3.5f), (pointa.pointo, pointa.erabu, PointaX()));
+		int cons = Count("con(Clone)");
+		Tap(Find("gousei"));
+		Assert.Equal(2, Gadget.bamen);
+		Assert.Equal((cons + 1, cons + 1, 0), (Count("con(Clone)"), Count("con2(Clone)"), Count("waku(Clone)")));
+	}
+
+	[Fact]
+	public void PointerStopsAtSevenAndKey75AtZero()
+	{
+		Field();
+		Make("GridSpawner", 0, 0, 0, typeof(GridSpawner));
+		Tap(Find("ScreenSwitcher"), 2);
+		pointa.pointo = 6;
+		Tap(Key(0));
+		Tap(Key(1), 2);
+		Assert.Equal((7, 2.5f), (pointa.pointo, PointaX()));
+		pointa.pointo = 0;
+		Tap(Key(75));
+		Assert.Equal(0, pointa.pointo);
+	}
+
+	int[] Word() { return Gadget.mojiset.Take(7).ToArray(); }
+
+	// Letters in bag slots 0..7 and the tiles showing them.
+	void Bag()
+	{
+		Field();
+		int[] letters = { 5, 24, 10, 29, 31, 47, 12, 40 };
+		letters.CopyTo(Gadget.aitm, 0);
+		Engine.Step();
+	}
+
+	[Fact]
+	public void TappedTilesSpellTheWordOnce()
+	{
+		Bag();
+		Tap(tiles[0]);
+		Tap(tiles[1], 2);
+		Assert.Equal(new[] { 5, 24, 99, 99, 99, 99, 99 }, Word());
+		Assert.Equal(Shows(24), Offset(slots[1]));
+		Assert.Equal(new Color(0.5f, 0.5f, 0.5f, 0.5f), tiles[0].renderer.material.color);
+		Assert.True(Played("koukaon04(Clone)"));
+		Engine.Step(20);
+		Tap(tiles[0]);
+		Assert.Equal(99, Gadget.mojiset[2]);
+	}
+
+	[Fact]
+	public void EighthLetterReplacesTheLastBackspaceFreesItAndResetDropsUsedLetters()
+	{
+		Bag();
+		for (int n = 0; n < 8; n++) Tap(tiles[n]);
+		Assert.Equal(new[] { 5, 24, 10, 29, 31, 47, 40 }, Word());
+		Assert.Equal((99, 6), (Gadget.poti[6], Gadget.poti[7]));
+		Tap(Find("TileRemover"));
+		Assert.Equal(new[] { 5, 24, 10, 29, 31, 47, 99 }, Word());
+		Assert.Equal(99, Gadget.poti[7]);
+		Assert.True(Played("TileRemover"));
+		Tap(Find("GameResetter"));
+		Assert.All(Word(), m => Assert.Equal(99, m));
+		Assert.Equal(new[] { 99, 99, 99, 99, 99, 99, 12, 40 }, Gadget.aitm.Take(8));
+		Assert.Equal(0, Gadget.bamen);
+	}
 }

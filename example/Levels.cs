@@ -48,6 +48,7 @@ public static class Levels
 	// Level 0: the title menu.
 	public static void Title()
 	{
+		Make("Main Camera", new Vector3(0, 0, -100), typeof(Camera)).tag = "MainCamera";
 		Make("MainMenu", typeof(AudioSource), typeof(MainMenu), typeof(SaveLoader));
 	}
 

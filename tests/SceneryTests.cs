@@ -116,4 +116,88 @@ public class SceneryTests
 		Assert.Equal(new[] { "Mission Complete!" }, Labels());
 		Assert.Equal(1, Engine.loadedLevel);
 	}
+
+	[Fact]
+	public void CursesPickTheirOwnLooksAndTheFloorItsMaterial()
+	{
+		Play.Floor(1);
+		GameObject body = GameObject.Find("my_sugata");
+		GameObject deco = Make("kazarituke", typeof(Renderer), typeof(kazarituke));
+		GameObject ghost = Levels.Make("RandomScaleJitter2", new Vector3(5, 5, 5), typeof(RandomScaleJitter2));
+		GameObject floor = Make("jimen", typeof(Renderer), typeof(jimen));
+		Gadget.WaveHeight = 0;
+		Engine.Step();
+		Assert.Equal(new Vector2(0, .9f), Offset(body));
+		foreach (float x in new[] { .1f, .2f, 0 })
+		{
+			Engine.Step(6);
+			Assert.Equal(new Vector2(x, .9f), Offset(body));
+		}
+		Assert.Equal(new Vector3(5, 5, 5), ghost.transform.position);
+		myitigime.Facing = 1;
+		float[] cells = { 0, .7f, 0, .5f, .1f, 0, 0, .1f, .1f, .2f, .2f, .4f, .4f, .4f, .4f, .6f, .4f, .8f, .4f, .1f, .3f, .7f };
+		for (int n = 0; n < 22; n++)
+		{
+			Gadget.noroi = n;
+			HashSet<Vector2> looks = new HashSet<Vector2>();
+			for (int i = 0; i < 18; i++) { Engine.Step(); looks.Add(Offset(deco)); }
+			Assert.Equal(n < 11 ? new Vector2(cells[2 * n], cells[2 * n + 1]) : new Vector2(0, .7f), Offset(body));
+			Assert.Equal(n == 4 ? new[] { .6f, .7f, .8f, .9f }.Select(x => new Vector2(x, .9f)) : new[] { new Vector2(.9f, 0) }, looks.OrderBy(v => v.x));
+		}
+		Assert.Equal((myitigime.TargetY + 0.3f, 0), (ghost.transform.position.y, ghost.transform.position.z));
+		Assert.InRange(ghost.transform.position.x - myitigime.TargetX, -0.02f, 0.02f);
+		Assert.InRange(ghost.transform.localScale.x, -1.1f, -0.9f);
+		Assert.InRange(ghost.transform.localScale.y, -1.1f, -0.9f);
+		for (int y = 0; y < 3; y++)
+		{
+			Gadget.yukasita = y;
+			Engine.Step();
+			Assert.Equal("mate_no0" + (y + 1), floor.renderer.material.name);
+		}
+		Gadget.yukasita = 0;
+	}
+
+	[Fact]
+	public void SceneryFlickersWithinItsRangesAndOneShotsGo()
+	{
+		Play.Floor(1);
+		UnityEngine.Random.source = new System.Random(9);
+		GameObject fire = Make("honoo", typeof(Renderer), typeof(honoo));
+		GameObject sway = Make("yuragi", typeof(yuragi));
+		GameObject jitter = Make("RandomScaleJitter", typeof(RandomScaleJitter));
+		GameObject digit = Levels.Make("DigitTile", new Vector3(1, 1, 5), typeof(Renderer), typeof(DigitTile));
+		GameObject[] sounds = { Make("koukaon01", typeof(AudioSource), typeof(koukaon01)), Make("koukaon03", typeof(AudioSource), typeof(koukaon03)), Make("koukaon04", typeof(AudioSource), typeof(koukaon04)) };
+		GameObject image = Make("baazanzou", typeof(Afterimage));
+		GameObject rise = Make("rosia", typeof(rosiaugoki));
+		Engine.Step();
+		Assert.DoesNotContain(Engine.played, s => s.source.StartsWith("koukaon0"));
+		Assert.Equal(new Vector2(0, .5f), Offset(fire));
+		Assert.Equal((new Vector3(1, 1, 0), new Vector3(-1, -1, 1)), (digit.transform.position, digit.transform.localScale));
+		Assert.Equal(0.1f, rise.transform.position.y, 4);
+		GameObject[] clones = sounds.Append(image).Select(g => Object.Instantiate(g, Vector3.zero, Quaternion.identity)).ToArray();
+		HashSet<Vector2> fires = new HashSet<Vector2>(), digits = new HashSet<Vector2>();
+		HashSet<Vector3> sways = new HashSet<Vector3>();
+		for (int i = 1; i <= 201; i++)
+		{
+			Engine.Step();
+			fires.Add(Offset(fire));
+			digits.Add(Offset(digit));
+			sways.Add(sway.transform.localScale);
+			Vector3 j = jitter.transform.localScale;
+			Assert.Equal(j.x, j.y);
+			Assert.InRange(j.x, 0.9f, 1.1f);
+			Assert.Equal(i <= 50, (bool)clones[3]);
+			Assert.Equal(i <= 200, (bool)clones[0]);
+		}
+		Assert.Equal(new[] { "koukaon01(Clone)", "koukaon03(Clone)", "koukaon04(Clone)" }, Engine.played.Where(s => s.clip == "koukaon" && s.source.StartsWith("koukaon0")).Select(s => s.source));
+		Assert.True(clones.Take(3).All(c => !c) && sounds.All(g => g) && image);
+		Assert.Equal(-20, image.transform.position.z);
+		Assert.Equal(new[] { 0, .5f }, fires.Select(v => v.x).Distinct().OrderBy(v => v));
+		Assert.Equal(new[] { 0, .5f }, fires.Select(v => v.y).Distinct().OrderBy(v => v));
+		Assert.Equal(4, fires.Count);
+		Assert.Equal(0, digits.Single().y);
+		Assert.Contains(digits.Single(), Enumerable.Range(0, 10).Select(n => new Vector2(n / 10f, 0)));
+		Assert.True(sways.Count > 100 && sways.All(s => s.x >= 1.2f && s.x <= 1.5f && s.y >= 1.2f && s.y <= 1.5f));
+		Assert.Equal(20.2f, rise.transform.position.y, 2);
+	}
 }

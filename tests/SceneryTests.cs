@@ -154,7 +154,7 @@ public class SceneryTests
 			Engine.Step();
 			Assert.Equal("mate_no0" + (y + 1), floor.renderer.material.name);
 		}
-		Gadget.yukasita = 0;
+		Gadget.yukasita = Gadget.noroi = 0;
 	}
 
 	[Fact]
@@ -192,10 +192,7 @@ public class SceneryTests
 		Assert.Equal(new[] { "koukaon01(Clone)", "koukaon03(Clone)", "koukaon04(Clone)" }, Engine.played.Where(s => s.clip == "koukaon" && s.source.StartsWith("koukaon0")).Select(s => s.source));
 		Assert.True(clones.Take(3).All(c => !c) && sounds.All(g => g) && image);
 		Assert.Equal(-20, image.transform.position.z);
-		Assert.Equal(new[] { 0, .5f }, fires.Select(v => v.x).Distinct().OrderBy(v => v));
-		Assert.Equal(new[] { 0, .5f }, fires.Select(v => v.y).Distinct().OrderBy(v => v));
-		Assert.Equal(4, fires.Count);
-		Assert.Equal(0, digits.Single().y);
+		Assert.True(fires.SetEquals(new[] { new Vector2(0, .5f), new Vector2(0, 0), new Vector2(.5f, 0), new Vector2(.5f, .5f) }));
 		Assert.Contains(digits.Single(), Enumerable.Range(0, 10).Select(n => new Vector2(n / 10f, 0)));
 		Assert.True(sways.Count > 100 && sways.All(s => s.x >= 1.2f && s.x <= 1.5f && s.y >= 1.2f && s.y <= 1.5f));
 		Assert.Equal(20.2f, rise.transform.position.y, 2);

@@ -32,7 +32,7 @@ public class EnemyBehaviour : MonoBehaviour {
 	public int cnt;
 	public int koudou;
 	public int Facing;
-	private float[] haneru = new float[5];
+	private float[] haneru = new float[6];
 	private float aitex = 1;
 	private float aitey = 1;
 	private int osu;

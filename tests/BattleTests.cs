@@ -227,7 +227,7 @@ public class BattleTests
 		Engine.Step();
 		Assert.Equal(new[] { new Vector2(0.75f, 0.5f), new Vector2(0.5f, 0.25f), new Vector2(0.5f, 0.25f) }, hp.Select(Offset));
 
-		Gadget.EnemyTurnOrders[1] = 700;
+		Gadget.EnemyTurnOrders[1] = 705;
 		Engine.Step();
 		Vector3 anchor = GameObject.Find("ChainSwitchOne").transform.position, chain = GameObject.Find("ChainFollowerOne").transform.position;
 		Assert.Equal((anchor.x + 100 * 0.1f - 0.1f, anchor.y), (chain.x, chain.y));
@@ -246,6 +246,10 @@ public class BattleTests
 		Engine.Step();
 		Assert.Equal("mate_no03", Mat("tekisenaka"));
 		Assert.Equal(new Vector3(3, 3, 0.2f), GameObject.Find("tekisenaka").transform.localScale);
+		Assert.Equal("mate_no01", Mat("tekisenaka2"));
+		Gadget.tekinoe[1] = 6;
+		Engine.Step();
+		Assert.Equal(("mate_no02", "mate_no02"), (Mat("tekisenaka"), Mat("tekisenaka2")));
 
 		Gadget.dame = 47;
 		GameObject digit = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("dame10"), new Vector3(0, 0, -50), Quaternion.identity);

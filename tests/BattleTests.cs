@@ -8,7 +8,6 @@ using Xunit;
 public class BattleTests
 {
 	static GameObject Make(string name, float x, float y, float z, params Type[] parts) { return Levels.Make(name, new Vector3(x, y, z), parts); }
-	static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 	static int Clones(string name) { return Engine.objects.Count(g => g.name == name + "(Clone)"); }
 	static string Mat(string name) { return GameObject.Find(name).renderer.material.name; }
 	static Vector2 Offset(GameObject g) { return g.renderer.material.GetTextureOffset("_MainTex"); }

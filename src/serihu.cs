@@ -346,6 +346,14 @@ public class serihu : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(10f, TextBoxY, UnityEngine.Screen.width - 20, UnityEngine.Screen.height - TextBoxY - 10), string.Empty))
 		{
+			PageIndex++;
+			if (kutinasi == 1)
+			{
+				Gadget.bamen = 0;
+				StepCounter = 0;
+				PageIndex = 0;
+				kutinasi = 0;
+			}
 		}
 	}
 }

@@ -51,6 +51,7 @@ public class FieldTests
 		npc.transform.localScale = new Vector3(1, 1, 3); // a box deep enough to meet my_iti in front of it or behind
 		DialogueTrigger talk = npc.GetComponent<DialogueTrigger>();
 		(talk.DialogueId, talk.gool, talk.Portrait, talk.kotoba, talk.kotoba2) = (7, 1, 2, "やあ。", "またね");
+		GameObject still = Make("nonp3", -3, 2, typeof(Collider), typeof(Renderer), typeof(nonpugoki));
 		Walk(1.5f, -1.44f);
 		Assert.Equal((7, "やあ。", "またね", "", 2), (global::Gadget.komando2, serihu.Text1, serihu.Text2, serihu.Text3, serihu.tatie));
 		Assert.Equal(1, PlayerPrefs.GetInt("gamedata3"));
@@ -58,5 +59,105 @@ public class FieldTests
 		Walk(1.5f, 1.5f);
 		Assert.Equal(0f, Offset(npc).y); // above it
 		Assert.Equal(0, global::Gadget.komando2);
+		Assert.Equal(new Vector2(0, 0.75f), Offset(still)); // nonpugoki faces front, its next step after 206 frames
+		Engine.Step(126);
+		Assert.Equal(new Vector2(0.25f, 0.75f), Offset(still));
+	}
+
+	static void Tap()
+	{
+		Assert.True(Engine.ClickButton(""), "no text box");
+		Engine.Step();
+	}
+
+	[Fact]
+	public void TalkRevealsLettersAndATapTurnsThePageOrCloses()
+	{
+		Floor();
+		Make("serihu", 0, 0, typeof(serihu));
+		(serihu.Text1, serihu.Text2, serihu.Text3, serihu.tatie) = ("あ、い。#う", "えお", "", 1);
+		global::Gadget.bamen = 11; // the talk command, not in this code
+		serihu.StepCounter = 1;
+		Engine.Step(4);
+		Assert.Equal("あ、", Said());
+		Assert.Contains(Engine.drawn, d => d.kind == "Label" && d.image && d.image.name == "Portrait1");
+		Engine.Step(8);
+		Assert.Equal("あ、", Said()); // a pause after 、
+		Engine.Step(1);
+		Assert.Equal("あ、い", Said());
+		Engine.Step(2 + 16);
+		Assert.Equal("あ、い。", Said()); // a longer one after 。
+		Engine.Step(3);
+		Assert.Equal("あ、い。\nう", Said());
+		Tap();
+		Engine.Step(2);
+		Assert.Equal("え", Said());
+		Tap();
+		Assert.Equal((0, 0, 0), (global::Gadget.bamen, serihu.StepCounter, serihu.PageIndex));
+		Engine.Step();
+		Assert.Null(Said());
+		Assert.DoesNotContain(Engine.drawn, d => d.kind == "Box");
+		global::Gadget.bamen = 11; // the next talk starts again at its first page
+		serihu.StepCounter = 1;
+		Engine.Step(2);
+		Assert.Equal("あ", Said());
+		Tap();
+		Assert.Equal((11, 1), (global::Gadget.bamen, serihu.PageIndex));
+	}
+
+	[Fact]
+	public void PadsLightUnderThePlayerAndWarpItThere()
+	{
+		Floor();
+		GameObject pad = Make("zoon", 1.5f, -1.44f, typeof(Collider), typeof(Renderer), typeof(ToggleMaterialSwitch));
+		GameObject pad2 = Make("zoon2", -1.5f, 1.5f, typeof(Collider), typeof(Renderer), typeof(zoon2));
+		Walk(1.5f, -1.44f);
+		Assert.Equal(("mate_no02", 1, 1.5f, -1.44f), (pad.renderer.material.name, global::Gadget.WarpFlag, global::Gadget.WarpX, global::Gadget.WarpY));
+		Assert.Equal(("mate_no01", 0), (pad2.renderer.material.name, global::Gadget.WarpFlag2));
+		Walk(-1.5f, 1.5f);
+		Assert.Equal(("mate_no01", 0), (pad.renderer.material.name, global::Gadget.WarpFlag));
+		Assert.Equal(("mate_no02", 1, -1.5f, 1.5f), (pad2.renderer.material.name, global::Gadget.WarpFlag2, global::Gadget.WarpX2, global::Gadget.WarpY2));
+		Gadget().ApplyWarpPrimary();
+		foreach (string name in new[] { "my_iti", "mokuteki", "my_sugata" }) Assert.Equal((1.5f, -1.44f), (At(name).x, At(name).y));
+		Assert.Equal((1.5f, -1.44f), (myitigime.TargetX, myitigime.TargetY));
+		Gadget().ApplyWarpSecondary();
+		foreach (string name in new[] { "my_iti", "mokuteki", "my_sugata" }) Assert.Equal((-1.5f, 1.5f), (At(name).x, At(name).y));
+		Assert.Equal((-1.5f, 1.5f), (myitigime.TargetX, myitigime.TargetY));
+	}
+
+	[Fact]
+	public void SwitchTileClonesHoldTheirSlotOpenWhileThePlayerStandsOnThem()
+	{
+		Floor();
+		global::Gadget.doaakeru[0] = 7;
+		foreach (string name in new[] { "box002", "box054" })
+			Make(name, 0, -1.44f, typeof(Collider), typeof(Renderer), typeof(DoorBox)).transform.localScale = new Vector3(1, 1, 5);
+		GameObject tile = (GameObject)Object.Instantiate(Find("box054"), new Vector3(1.5f, -1.44f, 3), Quaternion.identity);
+		Engine.Step();
+		Assert.Equal((2f, 0), (tile.transform.position.z, global::Gadget.doaakeru[3]));
+		Walk(1.5f, -1.44f);
+		Assert.Equal((1, "mate_no02"), (global::Gadget.doaakeru[3], tile.renderer.material.name));
+		Assert.Equal(("box002", 7), (Find("box002").renderer.material.name, global::Gadget.doaakeru[0])); // the templates stay as they are
+		Walk(-2, -1.44f);
+		Assert.Equal((0, "mate_no01"), (global::Gadget.doaakeru[3], tile.renderer.material.name));
+	}
+
+	[Fact]
+	public void BossSpotStartsTheBossBattleOnce()
+	{
+		Floor();
+		GameObject spot = Make("boostaimen", 1.5f, -1.44f, typeof(Collider), typeof(boostaimen));
+		global::Gadget.tekinoe[2] = 9;
+		Walk(1.5f, -1.44f);
+		Assert.Equal((1, 500, 0, 0, 0, 6), (global::Gadget.EnemyCount, global::Gadget.tekinoe[1], global::Gadget.tekinoe[2], global::Gadget.tekinoe[3], global::Gadget.tekinoe[4], global::Gadget.bamen));
+		Assert.True(spot == null);
+		GameObject boss = Make("boosani", 3, 3, typeof(Renderer), typeof(boosani));
+		Engine.Step(10);
+		Assert.Equal(new Vector2(0, 0), Offset(boss));
+		foreach (Vector2 frame in new[] { new Vector2(0, 0.5f), new Vector2(0.5f, 0), new Vector2(0.5f, 0.5f), new Vector2(0, 0) })
+		{
+			Engine.Step(11);
+			Assert.Equal(frame, Offset(boss));
+		}
 	}
 }

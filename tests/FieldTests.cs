@@ -160,4 +160,114 @@ public class FieldTests
 			Assert.Equal(frame, Offset(boss));
 		}
 	}
+
+	[Fact]
+	public void WaterUnderThePlayerRaisesTheWave()
+	{
+		Floor();
+		Find("my_iti").AddComponent<settimen>(); // the sensor that moves with the player
+		GameObject water = Make("namiuti", 1.5f, -1.44f, typeof(Collider), typeof(Renderer), typeof(namiuti));
+		GameObject still = Make("namiuti2", 3, 3, typeof(Renderer), typeof(namiuti2));
+		Engine.Step(7);
+		Assert.Equal(("mate_no01", 0.6f, 0.6f, 0f), (water.renderer.material.name, water.renderer.material.color.a, still.renderer.material.color.a, global::Gadget.WaveHeight));
+		foreach (string name in new[] { "mate_no02", "mate_no03", "mate_no01" })
+		{
+			Engine.Step(8);
+			Assert.Equal((name, 0.6f), (water.renderer.material.name, water.renderer.material.color.a));
+		}
+		Walk(1.5f, -1.44f, 30);
+		Engine.Step(20);
+		Assert.Equal(1, global::Gadget.WaveHeight);
+		Walk(-2, -1.44f, 20); // off the water after 5 frames
+		Assert.Equal(1, global::Gadget.WaveHeight);
+		Engine.Step(10);
+		Assert.Equal(0, global::Gadget.WaveHeight);
+	}
+
+	// The rain's templates, far off the field as in the scene, and a cloud at (x, y).
+	static GameObject Rain()
+	{
+		Vector3 p = At("my_iti");
+		Random.source = new System.Random(6);
+		Make("ametubu", 100, 100, typeof(Collider), typeof(Rigidbody), typeof(Renderer), typeof(ametubu));
+		Make("hajikeru", 100, 100, typeof(Renderer), typeof(PopOutScaler));
+		Make("don", 100, 100, typeof(Renderer), typeof(ConditionalGrow));
+		Make("koukaon02", 100, 100, typeof(AudioSource), typeof(koukaon02));
+		Make("dame1", 100, 100, typeof(Renderer), typeof(dame1));
+		return Make("amagumo", p.x, p.y + 3.5f, typeof(Renderer), typeof(amagumo)); // over the player
+	}
+
+	static int Count(string name) { return Engine.objects.Count(g => g.name == name); }
+
+	// Steps until the cloud has let one drop fall, then takes it where no rain falls.
+	static GameObject Drop(GameObject cloud)
+	{
+		Vector3 p = cloud.transform.position;
+		while (Count("ametubu(Clone)") == 0) Engine.Step();
+		cloud.transform.position = new Vector3(-300, 2, 0);
+		GameObject drop = Find("ametubu(Clone)");
+		Assert.Equal(p.y - 1, drop.transform.position.y);
+		Assert.InRange(drop.transform.position.x, p.x - 1, p.x + 1);
+		return drop;
+	}
+
+	[Fact]
+	public void RainFromACloudHurtsThePlayer()
+	{
+		Floor();
+		global::Gadget.HitPoints = 100;
+		GameObject cloud = Rain();
+		Drop(cloud);
+		Engine.Step(30);
+		Assert.Equal((100, 1), (global::Gadget.HitPoints, Count("ametubu(Clone)"))); // none from a cloud at x -300
+		Engine.Step(1);
+		Assert.Equal((97, 3, 0), (global::Gadget.HitPoints, global::Gadget.dame, Count("ametubu(Clone)")));
+		GameObject digit = Find("dame1(Clone)"), don = Find("don(Clone)");
+		float y = digit.transform.position.y, size = don.transform.localScale.x;
+		Engine.Step();
+		Assert.True(digit.transform.position.y > y && don.transform.localScale.x > size);
+		Assert.Contains(Engine.played, p => p.source == "koukaon02(Clone)" && p.clip == "koukaon");
+		Assert.Equal(new Vector2(0.75f, 0.75f), Offset(digit)); // the digit 3
+		Engine.Step(200);
+		Assert.Equal(0, Engine.objects.Count(g => g.name.EndsWith("(Clone)")));
+	}
+
+	[Fact]
+	public void UnderTheUmbrellaCurseRainSparesThePlayerAndSplashes()
+	{
+		Floor();
+		global::Gadget.HitPoints = 100;
+		global::Gadget.noroi = 12;
+		GameObject cloud = Rain();
+		Drop(cloud);
+		Engine.Step(45);
+		Assert.Equal((100, 0, 1, 0), (global::Gadget.HitPoints, Count("don(Clone)"), Count("ametubu(Clone)"), Count("hajikeru(Clone)")));
+		Engine.Step(); // a drop that lasts 46 frames splashes
+		Assert.Equal((0, 1), (Count("ametubu(Clone)"), Count("hajikeru(Clone)")));
+		Engine.Step(50);
+		Assert.Equal(0, Count("hajikeru(Clone)"));
+		Make("kasa", 0, 0, typeof(Collider), typeof(RandomScaleJitter2));
+		cloud.transform.position = At("my_iti") + new Vector3(0, 3.5f, 0);
+		Drop(cloud);
+		Engine.Step(25);
+		Assert.Equal((0, 1), (Count("ametubu(Clone)"), Count("hajikeru(Clone)")));
+	}
+
+	[Fact]
+	public void AnEnemyTouchingASideSensorSetsTheSideThePlayerStandsAt()
+	{
+		Floor();
+		(global::Gadget.tekinomuki, global::Gadget.EnemyCount, global::Gadget.batorubamen, global::Gadget.EnemyHitPoints[1]) = (0, 0, 0, 10);
+		Make("hureru", 1.5f, -1.44f, typeof(Collider), typeof(hureru)).GetComponent<hureru>().EnemyDirection = 2;
+		GameObject enemy = Make("teki", 3, 3, typeof(Collider), typeof(Rigidbody), typeof(Renderer), typeof(AudioSource), typeof(EnemyBehaviour));
+		enemy.GetComponent<EnemyBehaviour>().EnemyIndex = 1;
+		Walk(1.5f, -1.44f);
+		Assert.Equal(0, global::Gadget.tekinomuki); // the player is no enemy
+		enemy.transform.position = new Vector3(1.5f, -1.44f, 0);
+		Engine.Step();
+		Assert.Equal(2, global::Gadget.tekinomuki);
+		global::Gadget.batorux = 3;
+		Gadget().itigime();
+		foreach (string name in new[] { "my_iti", "mokuteki", "my_sugata" }) Assert.Equal(1.9f, At(name).x, 4);
+	}
 }

@@ -28,7 +28,6 @@ namespace UnityEngine
 
 		public static void SetScreen(int width, int height) { Screen.width = width; Screen.height = height; }
 		public static void LoadLevel(int level) { Scene.Load(level); }
-		public static int loadedLevel { get { return Scene.loadedLevel; } }
 
 		static Vector2? clickAt;
 

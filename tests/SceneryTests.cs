@@ -54,10 +54,10 @@ public class SceneryTests
 		Engine.Click(5, 955);
 		Engine.Step(200);
 		Assert.StartsWith("その全ての楽器を", Story());
-		Assert.Equal(0, Engine.loadedLevel);
+		Assert.Equal(0, Application.loadedLevel);
 		Engine.Click(5, 955);
 		Engine.Step();
-		Assert.Equal(1, Engine.loadedLevel);
+		Assert.Equal(1, Application.loadedLevel);
 		MainMenu.PageIndex = 0;
 	}
 
@@ -92,9 +92,9 @@ public class SceneryTests
 		Gadget.bamen = 599;
 		Engine.Step(200);
 		Assert.Contains("G A M E   O V E R", Labels());
-		Assert.Equal(1, Engine.loadedLevel);
+		Assert.Equal(1, Application.loadedLevel);
 		Engine.Step();
-		Assert.Equal(0, Engine.loadedLevel);
+		Assert.Equal(0, Application.loadedLevel);
 		foreach (var (kaisou, eria, card) in new[] { (3, 0, "バアルの修練場　第3階層"), (11, 0, "Mission Complete!"), (23, 0, "アスタロテ宮殿　第3階層"), (2, 100, "最果ての迷宮　第2階層") })
 		{
 			Play.Floor(kaisou, eria);
@@ -103,9 +103,9 @@ public class SceneryTests
 			Assert.Contains(card, Labels());
 		}
 		Engine.Step(199);
-		Assert.Equal(1, Engine.loadedLevel);
+		Assert.Equal(1, Application.loadedLevel);
 		Engine.Step();
-		Assert.Equal(0, Engine.loadedLevel);
+		Assert.Equal(0, Application.loadedLevel);
 		Play.Floor(3);
 		Gadget.bamen = 7777;
 		Gadget.yarareta = 1;
@@ -114,7 +114,7 @@ public class SceneryTests
 		Gadget.bamen = 1009;
 		Engine.Step(300);
 		Assert.Equal(new[] { "Mission Complete!" }, Labels());
-		Assert.Equal(1, Engine.loadedLevel);
+		Assert.Equal(1, Application.loadedLevel);
 	}
 
 	[Fact]

@@ -70,7 +70,7 @@ public class TitleTests
 		Engine.Step();
 		Engine.LevelLoader = n => { };
 		Click("ＳＴＡＲＴ");
-		Assert.Equal((100, 1, 1), (Gadget.eria, Gadget.kaisou, Engine.loadedLevel));
+		Assert.Equal((100, 1, 1), (Gadget.eria, Gadget.kaisou, Application.loadedLevel));
 	}
 
 	[Fact]

@@ -2,7 +2,6 @@
 // Objects are plain data; a collider is a box, a renderer holds a material, a sound played is a record.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {

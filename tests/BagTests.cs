@@ -1,6 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 // J10-J13: letters picked up into the bag, the bag button, the word screen and spelling, on level 1
 // with the objects these scripts read added as the scene holds them; driven by frames and taps.
@@ -9,7 +10,6 @@ public class BagTests
 	static readonly System.Type C = typeof(Collider), R = typeof(Rigidbody), A = typeof(AudioSource), V = typeof(Renderer);
 	GameObject[] tiles = new GameObject[8], slots = new GameObject[7];
 
-	static GameObject Make(string name, float x, float y, float z, params System.Type[] t) { return Levels.Make(name, new Vector3(x, y, z), t); }
 	static GameObject Find(string name) { return GameObject.Find(name); }
 	static int Count(string name) { return Engine.objects.Count(g => g.name == name); }
 	static Vector2 Shows(int n) { return new Vector2(n % 10 / 10f, n / 10 / 10f); }

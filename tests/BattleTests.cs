@@ -2,12 +2,12 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 // J22-J24: a battle on level 1. The battle's objects and the templates they clone are made as the
 // scene holds them; the turn order, command and enemy stats are set as the missing parts would.
 public class BattleTests
 {
-	static GameObject Make(string name, float x, float y, float z, params Type[] parts) { return Levels.Make(name, new Vector3(x, y, z), parts); }
 	static int Clones(string name) { return Engine.objects.Count(g => g.name == name + "(Clone)"); }
 	static string Mat(string name) { return GameObject.Find(name).renderer.material.name; }
 	static Vector2 Offset(GameObject g) { return g.renderer.material.GetTextureOffset("_MainTex"); }

@@ -1,11 +1,11 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 // J21: a gadget used on the field of level 1. The gadget menu is not in this code: its values are set here.
 public class GadgetUseTests
 {
-	static GameObject Make(string name, float x, float y, float z, params System.Type[] c) { return Levels.Make(name, new Vector3(x, y, z), c); }
 
 	// The templates the scripts clone, off the camera's view as in the scene.
 	static GameObject T(string name, params System.Type[] c) { return Make(name, 100, 100, 0, c); }

@@ -25,6 +25,12 @@ public static class Play
 		Level(1);
 	}
 
+	// An object made by the example's Levels.Make, at a world point.
+	public static GameObject Make(string name, float x, float y, float z, params System.Type[] components)
+	{
+		return Levels.Make(name, new Vector3(x, y, z), components);
+	}
+
 	public static Vector3 OnScreen(GameObject g) { return Camera.main.WorldToScreenPoint(g.transform.position); }
 
 	// A one-frame mouse tap on the object, where the camera shows it.

@@ -759,6 +759,7 @@ public partial class Gadget : MonoBehaviour
 		while (ScratchIndex < 50) {
 			mojiset[ScratchIndex] = 99;
 			poti[ScratchIndex] = 99;
+			monoretu[ScratchIndex] = 0;
 			ScratchIndex++;
 		}
 		transform.position = new Vector3(transform.position.x, 0.80f, transform.position.z);

@@ -49,7 +49,7 @@ public class GameResetter : MonoBehaviour
 			LoopIndex = 0;
 			for (; LoopIndex < 40; LoopIndex++) {Gadget.mojiset[LoopIndex] = 99;}
 			ResetIndex = 0;
-			for (; ResetIndex < 40; ResetIndex++) {if (Gadget.poti[ResetIndex] != 99) Gadget.aitm[ResetIndex] = 99;}
+			for (; ResetIndex < 40; ResetIndex++) {if (Gadget.poti[ResetIndex] != 99) {Gadget.aitm[ResetIndex] = 99; Gadget.poti[ResetIndex] = 99; Gadget.monoretu[ResetIndex] = 0;}}
 			Gadget.bamen = 0;
             PlaySound();
             SpawnEffect();

@@ -18,11 +18,11 @@ public class BagTests
 	static void Tap(GameObject g, int then = 1) { Play.Tap(g); Engine.Step(then); }
 
 	// Floor 1 past its title card, an empty bag (the title menu's reset) and the word screen's objects.
-	void Field()
+	void Field(int kaisou = 1)
 	{
 		Gadget.itembox = Gadget.RestFlag = Gadget.PuzzleState = 0;
-		Play.Floor(1);
-		for (int i = 0; i < 50; i++) { Gadget.aitm[i] = 99; Gadget.monoretu[i] = 0; }
+		Play.Floor(kaisou);
+		for (int i = 0; i < 50; i++) Gadget.aitm[i] = 99;
 		Make("hikari", 0, 0, 0, typeof(tomosibi));
 		Make("koukaon04", 0, 0, 0, A, typeof(koukaon04));
 		Make("kaban", 0, 0, 0, C, R, A, V, typeof(kaban), typeof(LightTouchTrigger));
@@ -164,9 +164,9 @@ public class BagTests
 	int[] Word() { return Gadget.mojiset.Take(7).ToArray(); }
 
 	// Letters in bag slots 0..7 and the tiles showing them.
-	void Bag()
+	void Bag(int kaisou = 1)
 	{
-		Field();
+		Field(kaisou);
 		int[] letters = { 5, 24, 10, 29, 31, 47, 12, 40 };
 		letters.CopyTo(Gadget.aitm, 0);
 		Engine.Step();
@@ -202,5 +202,25 @@ public class BagTests
 		Assert.All(Word(), m => Assert.Equal(99, m));
 		Assert.Equal(new[] { 99, 99, 99, 99, 99, 99, 12, 40 }, Gadget.aitm.Take(8));
 		Assert.Equal(0, Gadget.bamen);
+		Pickup(typeof(kakera3), 2);	// floor 1: カギ[モ], into the dropped slot 0
+		Engine.Step(2);
+		Tap(tiles[0]);
+		Assert.Equal(34, Gadget.mojiset[0]);
+	}
+
+	[Fact]
+	public void BackspaceOnALaterFloorFreesThatFloorsTiles()
+	{
+		Bag();
+		for (int n = 0; n < 4; n++) Tap(tiles[n]);
+		Bag(2);
+		Tap(tiles[5]);
+		Tap(tiles[6], 20);
+		Tap(Find("TileRemover"), 10);
+		Tap(Find("TileRemover"));
+		Assert.Equal((99, 99), (Gadget.poti[5], Gadget.poti[6]));
+		Tap(tiles[6]);
+		Tap(tiles[5]);
+		Assert.Equal(new[] { 12, 47, 99 }, Word().Take(3));
 	}
 }

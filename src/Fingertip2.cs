@@ -459,7 +459,7 @@ public class Fingertip2 : MonoBehaviour {
 			
 			if(gameObject.name != "mono11"){
 			Destroy(gameObject);
-			}
+			}else PushState=0;
 			
 		}
 			

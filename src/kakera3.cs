@@ -238,7 +238,7 @@ public class kakera3 : MonoBehaviour {
 	Characters[12] = "ー";
 
 	Characters[13] = "プ";
-	Characters[13] = "";
+	Characters[14] = "";
 	Characters[14] = "";
 	Characters[15] = "";
 	Characters[16] = "";

@@ -95,6 +95,10 @@ public class BagTests
 		Assert.True(k);
 		Assert.Empty(Engine.played);
 		Assert.All(Gadget.aitm.Take(32), a => Assert.Equal(7, a));
+		Field(9);
+		Pickup(typeof(kakera3), 13);	// floor 9: ワー[プ]
+		Engine.Step(2);
+		Assert.Equal(72, Gadget.aitm[0]);
 	}
 
 	[Fact]

@@ -115,6 +115,13 @@ public class GadgetUseTests
 	public void EachModeFiresItsEffectAndRemovesTheTile()
 	{
 		Field();
+		Arm(9, 4, 0, 5);
+		GameObject mono11 = Tile("mono11", 4, 2, 2);	// the template that the scripts clone stays, and fires once
+		Play.Tap(mono11);
+		Engine.Step(25);
+		Assert.True(mono11);
+		Assert.Equal((1, 1), (Clones("bom").Length, Clones("bom2").Length));
+
 		Arm(9, 7, 201, 5);
 		Fire(Tile("yuka7", 7, 2, 2));
 		At("box054", 2, 2, 1);

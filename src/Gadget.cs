@@ -766,7 +766,9 @@ public partial class Gadget : MonoBehaviour
 		syokiiti();
 	}
 
-	public void FixedUpdate() {
+	// A press lasts one frame, and a frame may run no fixed step: the tap is picked in Update as well,
+	// and in FixedUpdate for the scripts that check it there (EnemyBehaviour).
+	void PickTapped() {
 		if (Input.GetMouseButtonDown(0) || (0 < Input.touchCount && (Input.GetTouch(0).phase == TouchPhase.Began || Input.GetTouch(0).phase == TouchPhase.Moved))) {
 			Vector3 tapPos = Input.mousePosition;
 			if (0 < Input.touchCount) tapPos = Input.GetTouch(0).position;
@@ -774,6 +776,14 @@ public partial class Gadget : MonoBehaviour
 			selectedGameObject = null;
 			if (Physics.Raycast(Camera.main.ScreenPointToRay(tapPos), out tapHit)) selectedGameObject = tapHit.collider.gameObject;
 		}
+	}
+
+	public void Update() {
+		PickTapped();
+	}
+
+	public void FixedUpdate() {
+		PickTapped();
 		if (RestFlag > 0) RestFlag--;
 		SwitchCount++;
 		if (SwitchCount > 50) {

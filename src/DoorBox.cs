@@ -26,7 +26,7 @@ public class DoorBox : MonoBehaviour
             Vector3 position = transform.position;
             position.z = 2;
             transform.position = position;
-            Gadget.doaakeru[slotIndex] = 0;
+            if (slotIndex > -1) Gadget.doaakeru[slotIndex] = 0;
         }
     }
 
@@ -49,7 +49,7 @@ public class DoorBox : MonoBehaviour
                     Gadget.doaakeru[slotIndex] = 0;
                 }
             }
-            storedState = Gadget.doaakeru[slotIndex];
+            if (slotIndex > -1) storedState = Gadget.doaakeru[slotIndex];
             if (akeru == 0)
             {
                 renderer.material = mate_no01;

@@ -82,7 +82,7 @@ public class Fingertip : MonoBehaviour
 				pointa.erabu = 99;
 				if (pointa.pointo > 0) pointa.pointo --;
 			}
-			if (CellCode == 76 && pointa.pointo > 0) pointa.pointo ++;
+			if (CellCode == 76 && pointa.pointo > 0 && pointa.pointo < 7) pointa.pointo ++;
             SpawnEffect();
 			TapState = 2;
         }

@@ -253,8 +253,8 @@ public class Fingertip2 : MonoBehaviour {
 		if(transform.position.y > pyidou.WorldY)OffsetY=transform.position.y-pyidou.WorldY;	
 		
 		
-		if(transform.position.x < pyidou.WorldX) OffsetX=pyidou.WorldX-transform.position.x;
-		if(transform.position.y < pyidou.WorldY) OffsetY=pyidou.WorldY-transform.position.y;
+		if(transform.position.x <= pyidou.WorldX) OffsetX=pyidou.WorldX-transform.position.x;
+		if(transform.position.y <= pyidou.WorldY) OffsetY=pyidou.WorldY-transform.position.y;
 		hanare=OffsetX+OffsetY;
 		if (hanare > 2.5)hanare2=0;
 		if (hanare <= 2.5)hanare2=1;

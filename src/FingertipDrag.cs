@@ -68,7 +68,7 @@ public class FingertipDrag : MonoBehaviour
 			 transform.position = pos;
 		}
 		if (Input.GetMouseButton(0) && MouseY < sakai) {
-			if (Gadget.mojiset[0] == 99 || Gadget.bamen != 2 || Gadget.bamen != 5 || Gadget.bamen != 1) {
+			if (Gadget.mojiset[0] == 99 || Gadget.bamen != 2 && Gadget.bamen != 5 && Gadget.bamen != 1) {
 				 Vector3 pos = transform.position;
 				 pos.x = pyidou.WorldX;
 				 pos.y = pyidou.WorldY;

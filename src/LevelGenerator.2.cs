@@ -196,7 +196,7 @@ public partial class LevelGenerator : MonoBehaviour {
 			if(cellX<2){cellX=2;dir=Random.Range(0,4);steps--;}
 			if(cellY<2){cellY=2;dir=Random.Range(0,4);steps--;}
 			if(dir==1 && cellY<tatehaba-2 && cellX<Width-2 && cellY>2 && cellX>2 && CellTypes[cellX-1][cellY+1]==1 && CellTypes[cellX-1][cellY+2]==1 && CellTypes[cellX][cellY]==0 && CellTypes[cellX][cellY+1]==1 && CellTypes[cellX][cellY+2]==1 && CellTypes[cellX+1][cellY+1]==1 && CellTypes[cellX+1][cellY+2]==1){CellTypes[cellX][cellY+1]=0;cellY++;}
-			if(dir==2 && cellY<tatehaba-2 && cellX<Width-2 && cellY>2 && cellX>2 && CellTypes[cellX-1][cellY-1]==1 && CellTypes[cellX-1][cellY-2]==1 && CellTypes[cellX][cellY]==0 && CellTypes[cellX][cellY+1]==1 && CellTypes[cellX][cellY-2]==1 && CellTypes[cellX+1][cellY-1]==1 && CellTypes[cellX+1][cellY-2]==1){CellTypes[cellX][cellY-1]=0;cellY--;}
+			if(dir==2 && cellY<tatehaba-2 && cellX<Width-2 && cellY>2 && cellX>2 && CellTypes[cellX-1][cellY-1]==1 && CellTypes[cellX-1][cellY-2]==1 && CellTypes[cellX][cellY]==0 && CellTypes[cellX][cellY-1]==1 && CellTypes[cellX][cellY-2]==1 && CellTypes[cellX+1][cellY-1]==1 && CellTypes[cellX+1][cellY-2]==1){CellTypes[cellX][cellY-1]=0;cellY--;}
 			if(dir==3 && cellY<tatehaba-2 && cellX<Width-2 && cellY>2 && cellX>2 && CellTypes[cellX][cellY]==0 && CellTypes[cellX-1][cellY]==1 && CellTypes[cellX-2][cellY]==1 && CellTypes[cellX-1][cellY-1]==1 && CellTypes[cellX-1][cellY+1]==1){CellTypes[cellX-1][cellY]=0;cellX--;}
 			if(dir==0 && cellY<tatehaba-2 && cellX<Width-2 && cellY>2 && cellX>2 && CellTypes[cellX][cellY]==0 && CellTypes[cellX+1][cellY]==1 && CellTypes[cellX+2][cellY]==1 && CellTypes[cellX+1][cellY-1]==1 && CellTypes[cellX+1][cellY+1]==1){CellTypes[cellX+1][cellY]=0;cellX++;}
 			if(cellY<tatehaba-2 && cellX<Width-2 && cellY>2 && cellX>2 && CellTypes[cellX][cellY]!=0)steps=0;
@@ -229,7 +229,7 @@ public partial class LevelGenerator : MonoBehaviour {
 				if(CellTypes[i][j]==1 && i<8 && roll==2 && ItemCount<30){CellTypes[i][j]=9;ItemCount++;}
 			}
 		}
-		dir=Random.Range(0,3);
+		dir=Random.Range(0,4);
 		i=0;
 		for(;i<Width;i++){//入り口確保
 			j=0;
@@ -366,8 +366,8 @@ public partial class LevelGenerator : MonoBehaviour {
 		int j=0;
 		int startRow=0;
 		int startCol=0;
-		Rank=Random.Range(1,7);
-		RollRight=Random.Range(1,7);
+		Rank=Random.Range(1,9);
+		RollRight=Random.Range(1,9);
 		i=0;
 		for(;i<Width;i++){
 			j=0;

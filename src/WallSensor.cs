@@ -35,13 +35,13 @@ public class WallSensor : UnityEngine.MonoBehaviour
         UnityEngine.RaycastHit wallHit;
         wallHit = new UnityEngine.RaycastHit();
         this.kabeari = 0;
+        this.EnemyInLine = 0;
         if (UnityEngine.Physics.Raycast(new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, ((UnityEngine.Component)this).transform.position.y, 0), new UnityEngine.Vector3(0, 0, -1), out wallHit, 10)) 
         {
             if ((wallHit.collider.gameObject.tag == "kabe")) 
             {
                 this.kabeari = 1;
             }
-            this.EnemyInLine = 0;
             UnityEngine.RaycastHit frontHit;
             frontHit = new UnityEngine.RaycastHit();
             if ((UnityEngine.Physics.Raycast(new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, ((UnityEngine.Component)this).transform.position.y, ((UnityEngine.Component)this).transform.position.z), new UnityEngine.Vector3(0, 0, 0.1F), out frontHit, 100) 
@@ -71,11 +71,11 @@ public class WallSensor : UnityEngine.MonoBehaviour
         {
             this.OffsetY = (((UnityEngine.Component)this).transform.position.y - pyidou.WorldY);
         }
-        if ((((UnityEngine.Component)this).transform.position.x < pyidou.WorldX)) 
+        if ((((UnityEngine.Component)this).transform.position.x <= pyidou.WorldX)) 
         {
             this.OffsetX = (pyidou.WorldX - ((UnityEngine.Component)this).transform.position.x);
         }
-        if ((((UnityEngine.Component)this).transform.position.y < pyidou.WorldY)) 
+        if ((((UnityEngine.Component)this).transform.position.y <= pyidou.WorldY)) 
         {
             this.OffsetY = (pyidou.WorldY - ((UnityEngine.Component)this).transform.position.y);
         }

@@ -4,8 +4,8 @@ using UnityEngine;
 public class aketakagi : MonoBehaviour
 {
 	
-	public int OffsetX;
-	public int OffsetY;
+	public float OffsetX;
+	public float OffsetY;
 	public int FrameCount;
 	public float ColorRed = 1.0f;
 	public float ColorGreen = 1.0f;
@@ -35,8 +35,8 @@ public class aketakagi : MonoBehaviour
 
 	public void FixedUpdate(){
 		if (NameMatch == 0){
-			OffsetX = (int)Random.Range(-0.6f, 0.6f);
-			OffsetY = (int)Random.Range(-0.6f, 0.6f);
+			OffsetX = Random.Range(-0.6f, 0.6f);
+			OffsetY = Random.Range(-0.6f, 0.6f);
 			Vector3 scale = transform.localScale;
 			scale.x = 2.8f + OffsetX;
 			transform.localScale = scale;

@@ -18,14 +18,14 @@ public class bgm : MonoBehaviour
 	}
 	
 	public void PlaySecondSound(){
-		if(koukaon){
+		if(koukaon2){
 			audio.clip = koukaon2;
 			audio.Play();	
 		}
 	}
 	
 	public void PlayThirdSound(){
-		if(koukaon){
+		if(koukaon3){
 			audio.clip = koukaon3;
 			audio.Play();	
 		}

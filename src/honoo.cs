@@ -16,7 +16,7 @@ public class honoo : MonoBehaviour {
         public void FixedUpdate () {
 
 FrameCounter=FrameCounter+1;
-if(FrameCounter>NextChangeFrame){NextChangeFrame=Random.Range(0, 100);ScrollDirection=Random.Range(0, 4);
+if(FrameCounter>NextChangeFrame){FrameCounter=0;NextChangeFrame=Random.Range(0, 100);ScrollDirection=Random.Range(0, 4);
 }
 
 if(ScrollDirection==0){renderer.material.SetTextureOffset ("_MainTex", new Vector2(0f, 0.5f));}

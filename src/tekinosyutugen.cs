@@ -279,7 +279,7 @@ public class tekinosyutugen : MonoBehaviour
 		if(Gadget.kaisou==29)if(transform.position.z==11)r=1;
 
 		if(Gadget.kaisou==41)if(transform.position.z==5)r=2;
-		if(Gadget.kaisou==41)if(transform.position.z==5)r=6;
+		if(Gadget.kaisou==41)if(transform.position.z==6)r=6;
 			
 		
 		
@@ -287,7 +287,7 @@ public class tekinosyutugen : MonoBehaviour
 		if(Gadget.kaisou==42)if(transform.position.z==6)r=14;
 		if(Gadget.kaisou==42)if(transform.position.z==7)r=3;
 		if(Gadget.kaisou==42)if(transform.position.z==8)r=12;
-		if(Gadget.kaisou==42)if(transform.position.z==8)r=2;
+		if(Gadget.kaisou==42)if(transform.position.z==9)r=2;
 		
 		
 	}		

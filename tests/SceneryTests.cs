@@ -192,9 +192,14 @@ public class SceneryTests
 		Assert.Equal(new[] { "koukaon01(Clone)", "koukaon03(Clone)", "koukaon04(Clone)" }, Engine.played.Where(s => s.clip == "koukaon" && s.source.StartsWith("koukaon0")).Select(s => s.source));
 		Assert.True(clones.Take(3).All(c => !c) && sounds.All(g => g) && image);
 		Assert.Equal(-20, image.transform.position.z);
-		Assert.True(fires.SetEquals(new[] { new Vector2(0, .5f), new Vector2(0, 0), new Vector2(.5f, 0), new Vector2(.5f, .5f) }));
 		Assert.Contains(digits.Single(), Enumerable.Range(0, 10).Select(n => new Vector2(n / 10f, 0)));
 		Assert.True(sways.Count > 100 && sways.All(s => s.x >= 1.2f && s.x <= 1.5f && s.y >= 1.2f && s.y <= 1.5f));
 		Assert.Equal(20.2f, rise.transform.position.y, 2);
+		for (int i = 0; i < 400; i++)
+		{
+			Engine.Step();
+			fires.Add(Offset(fire));
+		}
+		Assert.True(fires.SetEquals(new[] { new Vector2(0, .5f), new Vector2(0, 0), new Vector2(.5f, 0), new Vector2(.5f, .5f) }));
 	}
 }

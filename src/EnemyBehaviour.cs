@@ -341,7 +341,7 @@ public class EnemyBehaviour : MonoBehaviour {
 		}
 		if(Gadget.batorubamen==110)
 		{
-			RandomRoll =  (int)Random.Range(1,4); 
+			RandomRoll =  (int)Random.Range(1,5); 
 			Gadget.batorubamen = 111;
 			
 		}
@@ -432,7 +432,7 @@ public class EnemyBehaviour : MonoBehaviour {
 				Gadget.batorubamen = 102;
 		
 		
-		if(Gadget.batorubamen==107)
+		if(Gadget.batorubamen==107 && EnemyIndex == Gadget.tekikoudou)
 		{
 			
 			cnt++;

@@ -256,8 +256,8 @@ public class WeaponController : MonoBehaviour {
 			if (!(Gadget.sentaku==0)) if (!(Gadget.gajye_cost[Gadget.sentaku-1]==9999))Gadget.gajye_cost[Gadget.sentaku-1]=Gadget.gajye_cost[Gadget.sentaku-1]-1;
 			if (!(Gadget.sentaku==0)) if (Gadget.gajye_cost[Gadget.sentaku-1]==9999)
 			{
-				Gadget.GadgetPower[Gadget.sentaku-1]=Gadget.GadgetPower[Gadget.sentaku-1]-1;
-				Gadget.GadgetPower2[Gadget.sentaku-1]=Gadget.GadgetPower2[Gadget.sentaku-1]-1;
+				if (!(Gadget.GadgetPower[Gadget.sentaku-1]<=0)) Gadget.GadgetPower[Gadget.sentaku-1]=Gadget.GadgetPower[Gadget.sentaku-1]-1;
+				if (!(Gadget.GadgetPower2[Gadget.sentaku-1]<=0)) Gadget.GadgetPower2[Gadget.sentaku-1]=Gadget.GadgetPower2[Gadget.sentaku-1]-1;
 				SelectedIndex=Gadget.sentaku-1;
 				if(SwapMode==1)Gadget.gajye_setumei[Gadget.sentaku-1]="[移動中]プレイヤーのHP"+Gadget.GadgetPower[SelectedIndex]+"ポイント回復。";
 				if(SwapMode==4)Gadget.gajye_setumei[SelectedIndex]="[移動中]プレイヤーのHP"+Gadget.GadgetPower[SelectedIndex]+"％回復。";
@@ -413,6 +413,7 @@ public class WeaponController : MonoBehaviour {
 		FrameCounter=FrameCounter+1;
 		if (FrameCounter>10)
 		{
+			FrameCounter=0;
 			if (AnimToggle==0) AnimToggle=1;
 			else { AnimToggle=0;
 			     if(Gadget.batorubamen==3) SpawnBuki2();}

@@ -53,6 +53,7 @@ public class buki2 : MonoBehaviour
         tickCounter++;
         if (tickCounter > 10)
         {
+            tickCounter = 0;
             if (blinkPhase == 0)
             {
                 blinkPhase = 1;

@@ -267,6 +267,7 @@ public class bukiz : MonoBehaviour
         tickCounter++;
         if (tickCounter > 10)
         {
+            tickCounter = 0;
             if (blinkPhase == 0)
             {
                 blinkPhase = 1;

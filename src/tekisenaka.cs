@@ -21,7 +21,12 @@ public class tekisenaka : MonoBehaviour
 	public Material mate_no03;
 	public Material mate_no04;
 	
-	public virtual void  Start (){}
+	// Each enemy's own copies of the looks whose offset it sets: reading renderer.material after assigning would clone one every step.
+	public virtual void  Start (){
+		mate_no02=new Material(mate_no02);
+		mate_no03=new Material(mate_no03);
+		mate_no04=new Material(mate_no04);
+	}
 	public virtual void  FixedUpdate (){
 		
 		
@@ -68,24 +73,24 @@ public class tekisenaka : MonoBehaviour
 		
 		if(sugata==6){
 		GetComponent<Renderer>().material=mate_no02;
-				GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
+				mate_no02.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
 		}
 		if(sugata==17){
 		GetComponent<Renderer>().material=mate_no03;
-				GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
+				mate_no03.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
 		}
 		if(sugata==21){
 			if(Stage==0){
 					GetComponent<Renderer>().material=mate_no04;
-					GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0,0.5f));
+					mate_no04.SetTextureOffset ("_MainTex",new Vector2(0,0.5f));
 			}
 			if(Stage==1){
 					GetComponent<Renderer>().material=mate_no04;
-					GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0,0));
+					mate_no04.SetTextureOffset ("_MainTex",new Vector2(0,0));
 			}
 			if(Stage==2){
 					GetComponent<Renderer>().material=mate_no04;
-					GetComponent<Renderer>().material.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
+					mate_no04.SetTextureOffset ("_MainTex",new Vector2(0.5f,0.5f));
 			}
 		}
 		
@@ -96,7 +101,7 @@ public class tekisenaka : MonoBehaviour
 		if(FrameCounter>50){
 		FrameCounter=0;
 		 if (Phase == 0)
-	         Direction = 1;
+	         Phase = 1;
 	     else
 	         Phase= 0;
 	     Stage ++;

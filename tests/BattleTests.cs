@@ -75,16 +75,18 @@ public class BattleTests
 		Assert.True(done(), "not reached");
 	}
 
-	// Taps enemy 1 with the attack command and steps until the thrown weapon reaches it.
+	// Taps enemy 1 with the attack command and steps until the thrown weapon reaches it, leaving afterimages (buki2).
+	static int afterimages;
 	static void Attack()
 	{
+		afterimages = 0;
 		Gadget.batorubamen = 1;
 		Gadget.TurnOrder = 5000;
 		Play.Tap(GameObject.Find("teki1"));
 		Engine.Step();
 		Assert.Equal((1, 3), (Gadget.tekierabu, Gadget.batorubamen));
 		Assert.Contains(Engine.played, p => p.source == "teki1" && p.clip == "koukaon");
-		StepUntil(() => Gadget.tekiitai[1] == 10);
+		StepUntil(() => { afterimages = Math.Max(afterimages, Clones("buki2")); return Gadget.tekiitai[1] == 10; });
 		Assert.True(GameObject.Find("buki").transform.position.x < GameObject.Find("teki1").transform.position.x);
 	}
 
@@ -98,9 +100,21 @@ public class BattleTests
 		Attack();
 		Assert.Equal((20, 95, 0), (Gadget.EnemyHitPoints[1], Gadget.EnemyTurnOrders[1], Gadget.TurnOrder));
 		Assert.Equal(new[] { 1, 1, 1, 1, 0 }, new[] { "bom", "dame1", "dame10", "dame100", "mukou" }.Select(Clones));
-		Assert.True(Clones("buki2") > 0);
+		Assert.Equal(1, afterimages);
 		Engine.Step();
 		Assert.Equal((0, 0), (Gadget.batorubamen, Clones("buki2")));
+		// The weapon and its afterimage change pose once every eleven ticks.
+		WeaponController buki = GameObject.Find("buki").GetComponent<WeaponController>();
+		buki2 image = GameObject.Find("buki2").GetComponent<buki2>();
+		int turns = 0, imageTurns = 0;
+		for (int i = 0; i < 11; i++)
+		{
+			float pose = buki.FrameY, imagePose = image.frameY;
+			Engine.Step();
+			if (pose != buki.FrameY) turns++;
+			if (imagePose != image.frameY) imageTurns++;
+		}
+		Assert.Equal((1, 1), (turns, imageTurns));
 		Assert.Equal("mate_no02", Mat("RotatingFrameA"));
 
 		Battle();

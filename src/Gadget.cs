@@ -601,12 +601,12 @@ public partial class Gadget : MonoBehaviour
 	public void ResetItemSlots() {
 		Gadget.bamen = 9999;
 		ScratchIndex = 0;
-		while (ScratchIndex < (32)) {
+		while (ScratchIndex < 32) {
 			Gadget.aitm[ScratchIndex] = 99;
 			ScratchIndex++;
 		}
 		ScratchIndex = 0;
-		while (ScratchIndex < (41)) {
+		while (ScratchIndex < 41) {
 			gajye_namae[ScratchIndex] = string.Empty;
 			gajye_sugata[ScratchIndex] = 0;
 			gajye_setumei[ScratchIndex] = string.Empty;
@@ -624,12 +624,12 @@ public partial class Gadget : MonoBehaviour
 
 	public void ResetGadgetSlots() {
 		ScratchIndex = 0;
-		while (ScratchIndex < (32)) {
+		while (ScratchIndex < 32) {
 			Gadget.aitm[ScratchIndex] = 99;
 			ScratchIndex++;
 		}
 		ScratchIndex = 0;
-		while (ScratchIndex < (41)) {
+		while (ScratchIndex < 41) {
 			gajye_namae[ScratchIndex] = string.Empty;
 			gajye_sugata[ScratchIndex] = 0;
 			gajye_setumei[ScratchIndex] = string.Empty;

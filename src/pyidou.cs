@@ -58,10 +58,10 @@ public class pyidou : MonoBehaviour
 		WorldY = base.transform.position.y;
 		GridX = (int)WorldX;
 		GridY = (int)WorldY;
-		FractionX = WorldX - (float)GridX;
-		FractionY = WorldY - (float)GridY;
-		OffsetX = WorldX - (float)GridX;
-		OffsetY = WorldY - (float)GridY;
+		FractionX = WorldX - GridX;
+		FractionY = WorldY - GridY;
+		OffsetX = WorldX - GridX;
+		OffsetY = WorldY - GridY;
 		if (SnapPending == 1f)
 		{
 			base.transform.position = new Vector3(TargetX, base.transform.position.y, base.transform.position.z);

@@ -37,9 +37,9 @@ public class EnemyBehaviour : MonoBehaviour {
 	private float aitey = 1;
 	private int osu;
 	private float iro = 1;
-	private int zzzz;
-	private int zzzzz;
-	private int zzzzzz;
+	private int koma;
+	private int komacnt;
+	private int komamati;
 	private float sx;
 	private float sy;
 	private float odorix;
@@ -314,7 +314,7 @@ public class EnemyBehaviour : MonoBehaviour {
 			Gadget.mydame[EnemyIndex] = Gadget.tekiatk[EnemyIndex];
 			if(Gadget.batorubamen==101)
 			{
-				RandomRoll = (int)Random.Range(1,4); 
+				RandomRoll = Random.Range(1,4); 
 				
 				if(RandomRoll==1)koudou = Gadget.EnemySkills[EnemyIndex];
 				if(RandomRoll==2)koudou = Gadget.EnemySkills2[EnemyIndex];
@@ -341,7 +341,7 @@ public class EnemyBehaviour : MonoBehaviour {
 		}
 		if(Gadget.batorubamen==110)
 		{
-			RandomRoll =  (int)Random.Range(1,5); 
+			RandomRoll =  Random.Range(1,5); 
 			Gadget.batorubamen = 111;
 			
 		}
@@ -755,19 +755,19 @@ public class EnemyBehaviour : MonoBehaviour {
 					}
 					}
 					
-					zzzzz = zzzzz +1;
-					if(zzzzz> zzzzzz+1){zzzzzz =(int)Random.Range(2,25);zzzzz=0;
-									zzzz = zzzz+1;if(zzzz>3)zzzz=0;	}
+					komacnt = komacnt +1;
+					if(komacnt> komamati+1){komamati =Random.Range(2,25);komacnt=0;
+									koma = koma+1;if(koma>3)koma=0;	}
 					
-					if(sugata==13)zzzz=1;
-					if(sugata==16 && Gadget.EnemyHitPoints[1]>99)zzzz=1;
-					if(sugata==16 && Gadget.EnemyHitPoints[1]<100){zzzz=0;Gadget.EnemySpeeds[1] = 1;}
+					if(sugata==13)koma=1;
+					if(sugata==16 && Gadget.EnemyHitPoints[1]>99)koma=1;
+					if(sugata==16 && Gadget.EnemyHitPoints[1]<100){koma=0;Gadget.EnemySpeeds[1] = 1;}
 					
 					//4コマアニメ
-					if(zzzz==0)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0, 0));
-					if(zzzz==1)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0, 0.5f));
-					if(zzzz==2)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0.5f, 0.5f));
-					if(zzzz==3)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0, 0.5f));
+					if(koma==0)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0, 0));
+					if(koma==1)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0, 0.5f));
+					if(koma==2)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0.5f, 0.5f));
+					if(koma==3)renderer.material.SetTextureOffset ("_MainTex", new Vector2(0, 0.5f));
 					
 					if(Gadget.tekiitai[EnemyIndex] >0)	renderer.material.SetTextureOffset ("_MainTex", new Vector2(0.5f, 0));
 		

@@ -44,7 +44,7 @@ public class EnemyBehaviour : MonoBehaviour {
 	private float sy;
 	private float odorix;
 	public static float tekix; 
-	public static float HitPointY; 
+	public static float tekiy; 
 	public static float Slot1X; 
 	public static float Slot1Y; 
 	public static float Slot2X; 
@@ -780,7 +780,7 @@ public class EnemyBehaviour : MonoBehaviour {
 		  {
 			
 			tekix = transform.position.x;
-			HitPointY = transform.position.y;
+			tekiy = transform.position.y;
 			
 			Gadget.tekierabu = EnemyIndex;
 			

@@ -536,11 +536,11 @@ public class WeaponController : MonoBehaviour {
 			{
 				 Vector3 pos = transform.position;
 				 pos.x=pos.x-0.2f;
-					if(!(EnemyBehaviour.HitPointY<=pos.y))
+					if(!(EnemyBehaviour.tekiy<=pos.y))
 					{
 						 pos.y=pos.y+0.2f;
 					}
-					if(!(EnemyBehaviour.HitPointY>=pos.y))
+					if(!(EnemyBehaviour.tekiy>=pos.y))
 					{
 						 pos.y=pos.y-0.2f;
 					}

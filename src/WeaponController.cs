@@ -246,8 +246,8 @@ public class WeaponController : MonoBehaviour {
 			itido=0;
 			if (SwapMode==1)Gadget.dame = Gadget.Power;
 			if (SwapMode==4){
-			miso1 = (float)Gadget.MaxHitPoints/100.0f;
-			miso2 = (float)Gadget.GadgetPower[Gadget.sentaku-1];
+			miso1 = Gadget.MaxHitPoints/100.0f;
+			miso2 = Gadget.GadgetPower[Gadget.sentaku-1];
 			miso3 = (int)(miso1 * miso2);
 			Gadget.Power = miso3;
 			Gadget.dame = Gadget.Power;}

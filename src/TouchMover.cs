@@ -30,33 +30,25 @@ public class TouchMover : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         UnityEngine.Vector3 posX;
-        float newX;
         UnityEngine.Vector3 posY;
-        float newY;
         UnityEngine.Vector3 posZ;
-        int newZ;
         UnityEngine.Vector3 hiddenPos;
-        int hiddenX;
         if((Gadget.Wobble == 3)) 
         {
-            newX = (batorumyugoki.PositionX - 4);
             posX = ((UnityEngine.Component)this).transform.position;
-            posX.x = newX;
+            posX.x = batorumyugoki.PositionX - 4;
             ((UnityEngine.Component)this).transform.position = posX;
-            newY = (batorumyugoki.PositionY + 2);
             posY = ((UnityEngine.Component)this).transform.position;
-            posY.y = newY;
+            posY.y = batorumyugoki.PositionY + 2;
             ((UnityEngine.Component)this).transform.position = posY;
-            newZ = -40;
             posZ = ((UnityEngine.Component)this).transform.position;
-            posZ.z = newZ;
+            posZ.z = -40;
             ((UnityEngine.Component)this).transform.position = posZ;
         }
         else
         {
-            hiddenX = -1000;
             hiddenPos = ((UnityEngine.Component)this).transform.position;
-            hiddenPos.x = hiddenX;
+            hiddenPos.x = -1000;
             ((UnityEngine.Component)this).transform.position = hiddenPos;
         }
         ((UnityEngine.Component)this).transform.Rotate(0, 0, 1);

@@ -16,10 +16,10 @@ public class TouchMover : UnityEngine.MonoBehaviour
     }
     public virtual void PlaySound()
     {
-        if (((UnityEngine.Object)(this.koukaon))) 
+        if (this.koukaon) 
         {
-            ((UnityEngine.Component)this).audio.clip = this.koukaon;
-            ((UnityEngine.Component)this).audio.Play();
+            this.audio.clip = this.koukaon;
+            this.audio.Play();
         }
     }
 
@@ -35,31 +35,31 @@ public class TouchMover : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 hiddenPos;
         if((Gadget.Wobble == 3)) 
         {
-            posX = ((UnityEngine.Component)this).transform.position;
+            posX = this.transform.position;
             posX.x = batorumyugoki.PositionX - 4;
-            ((UnityEngine.Component)this).transform.position = posX;
-            posY = ((UnityEngine.Component)this).transform.position;
+            this.transform.position = posX;
+            posY = this.transform.position;
             posY.y = batorumyugoki.PositionY + 2;
-            ((UnityEngine.Component)this).transform.position = posY;
-            posZ = ((UnityEngine.Component)this).transform.position;
+            this.transform.position = posY;
+            posZ = this.transform.position;
             posZ.z = -40;
-            ((UnityEngine.Component)this).transform.position = posZ;
+            this.transform.position = posZ;
         }
         else
         {
-            hiddenPos = ((UnityEngine.Component)this).transform.position;
+            hiddenPos = this.transform.position;
             hiddenPos.x = -1000;
-            ((UnityEngine.Component)this).transform.position = hiddenPos;
+            this.transform.position = hiddenPos;
         }
-        ((UnityEngine.Component)this).transform.Rotate(0, 0, 1);
+        this.transform.Rotate(0, 0, 1);
         if (((Gadget.Wobble == 3) 
                     && (Gadget.batorubamen == 1)))
         {
-            ((UnityEngine.Component)this).renderer.material = this.mate_no01;
+            this.renderer.material = this.mate_no01;
         }
         else
         {
-            ((UnityEngine.Component)this).renderer.material = this.mate_no02;
+            this.renderer.material = this.mate_no02;
         }
         if (this.osu > 1) 
         {
@@ -84,24 +84,24 @@ public class TouchMover : UnityEngine.MonoBehaviour
             if (UnityEngine.Input.touchCount > 0) 
             {
                 if (((UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began) 
-                            && (((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
-                                == ((UnityEngine.Object)Gadget.selectedGameObject)) 
+                            && (this.gameObject 
+                                == Gadget.selectedGameObject) 
                             && (this.osu == 0))) 
                 {
-                    ((UnityEngine.Component)this).rigidbody.isKinematic = false;
+                    this.rigidbody.isKinematic = false;
                     this.osu = 1;
                 }
                 if (((UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended) 
-                            && (((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
-                                == ((UnityEngine.Object)Gadget.selectedGameObject)) 
+                            && (this.gameObject 
+                                == Gadget.selectedGameObject) 
                             && (this.osu == 0))) 
                 {
                     this.osu = 1;
                 }
             }
 
-            if ((((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
-                        == ((UnityEngine.Object)Gadget.selectedGameObject))) 
+            if ((this.gameObject 
+                        == Gadget.selectedGameObject)) 
             {
                 if ((UnityEngine.Input.GetMouseButtonDown(0) 
                             && (this.osu == 0))) 

@@ -16,10 +16,10 @@ public class TouchMover : UnityEngine.MonoBehaviour
     }
     public virtual void PlaySound()
     {
-        if (((UnityEngine.Object)(this.koukaon))) 
+        if (this.koukaon) 
         {
-            ((UnityEngine.Component)this).audio.clip = this.koukaon;
-            ((UnityEngine.Component)this).audio.Play();
+            this.audio.clip = this.koukaon;
+            this.audio.Play();
         }
     }
 
@@ -30,44 +30,36 @@ public class TouchMover : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         UnityEngine.Vector3 posX;
-        float newX;
         UnityEngine.Vector3 posY;
-        float newY;
         UnityEngine.Vector3 posZ;
-        int newZ;
         UnityEngine.Vector3 hiddenPos;
-        int hiddenX;
         if((Gadget.Wobble == 3)) 
         {
-            newX = (batorumyugoki.PositionX - 4);
-            posX = ((UnityEngine.Component)this).transform.position;
-            posX.x = newX;
-            ((UnityEngine.Component)this).transform.position = posX;
-            newY = (batorumyugoki.PositionY + 2);
-            posY = ((UnityEngine.Component)this).transform.position;
-            posY.y = newY;
-            ((UnityEngine.Component)this).transform.position = posY;
-            newZ = -40;
-            posZ = ((UnityEngine.Component)this).transform.position;
-            posZ.z = newZ;
-            ((UnityEngine.Component)this).transform.position = posZ;
+            posX = this.transform.position;
+            posX.x = batorumyugoki.PositionX - 4;
+            this.transform.position = posX;
+            posY = this.transform.position;
+            posY.y = batorumyugoki.PositionY + 2;
+            this.transform.position = posY;
+            posZ = this.transform.position;
+            posZ.z = -40;
+            this.transform.position = posZ;
         }
         else
         {
-            hiddenX = -1000;
-            hiddenPos = ((UnityEngine.Component)this).transform.position;
-            hiddenPos.x = hiddenX;
-            ((UnityEngine.Component)this).transform.position = hiddenPos;
+            hiddenPos = this.transform.position;
+            hiddenPos.x = -1000;
+            this.transform.position = hiddenPos;
         }
-        ((UnityEngine.Component)this).transform.Rotate(0, 0, 1);
+        this.transform.Rotate(0, 0, 1);
         if (((Gadget.Wobble == 3) 
                     && (Gadget.batorubamen == 1)))
         {
-            ((UnityEngine.Component)this).renderer.material = this.mate_no01;
+            this.renderer.material = this.mate_no01;
         }
         else
         {
-            ((UnityEngine.Component)this).renderer.material = this.mate_no02;
+            this.renderer.material = this.mate_no02;
         }
         if (this.osu > 1) 
         {
@@ -92,24 +84,24 @@ public class TouchMover : UnityEngine.MonoBehaviour
             if (UnityEngine.Input.touchCount > 0) 
             {
                 if (((UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began) 
-                            && (((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
-                                == ((UnityEngine.Object)Gadget.selectedGameObject)) 
+                            && (this.gameObject 
+                                == Gadget.selectedGameObject) 
                             && (this.osu == 0))) 
                 {
-                    ((UnityEngine.Component)this).rigidbody.isKinematic = false;
+                    this.rigidbody.isKinematic = false;
                     this.osu = 1;
                 }
                 if (((UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended) 
-                            && (((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
-                                == ((UnityEngine.Object)Gadget.selectedGameObject)) 
+                            && (this.gameObject 
+                                == Gadget.selectedGameObject) 
                             && (this.osu == 0))) 
                 {
                     this.osu = 1;
                 }
             }
 
-            if ((((UnityEngine.Object)((UnityEngine.Component)this).gameObject) 
-                        == ((UnityEngine.Object)Gadget.selectedGameObject))) 
+            if ((this.gameObject 
+                        == Gadget.selectedGameObject)) 
             {
                 if ((UnityEngine.Input.GetMouseButtonDown(0) 
                             && (this.osu == 0))) 

@@ -47,13 +47,9 @@ public class tekibuki : UnityEngine.MonoBehaviour
     public virtual void FixedUpdate()
     {
         UnityEngine.Vector3 posX;
-        float newX;
         UnityEngine.Vector3 posZ;
-        float newZ;
         UnityEngine.Vector3 posUp;
-        float newUp;
         UnityEngine.Vector3 posDown;
-        float newDown;
         if ((this.IsClone == 1)) 
         {
             this.katati = tekibuki.tekizoku;
@@ -157,27 +153,23 @@ public class tekibuki : UnityEngine.MonoBehaviour
                     this.TexRow = 6;
                 }
             }
-            newX = (((UnityEngine.Component)this).transform.position.x + 0.2F);
             posX = ((UnityEngine.Component)this).transform.position;
-            posX.x = newX;
+            posX.x = ((UnityEngine.Component)this).transform.position.x + 0.2F;
             ((UnityEngine.Component)this).transform.position = posX;
-            newZ = 0 - 40;
             posZ = ((UnityEngine.Component)this).transform.position;
-            posZ.z = newZ;
+            posZ.z = -40;
             ((UnityEngine.Component)this).transform.position = posZ;
-            ((UnityEngine.Component)this).transform.Rotate(0, 0, 0 - 20);
+            ((UnityEngine.Component)this).transform.Rotate(0, 0, -20);
             if ((batorumyugoki.PositionY > ((UnityEngine.Component)this).transform.position.y)) 
             {
-                newUp = (((UnityEngine.Component)this).transform.position.y + 0.1F);
                 posUp = ((UnityEngine.Component)this).transform.position;
-                posUp.y = newUp;
+                posUp.y = ((UnityEngine.Component)this).transform.position.y + 0.1F;
                 ((UnityEngine.Component)this).transform.position = posUp;
             }
             else
             {
-                newDown = (((UnityEngine.Component)this).transform.position.y - 0.1F);
                 posDown = ((UnityEngine.Component)this).transform.position;
-                posDown.y = newDown;
+                posDown.y = ((UnityEngine.Component)this).transform.position.y - 0.1F;
                 ((UnityEngine.Component)this).transform.position = posDown;
             }
             ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(this.bukix / 10.0f, this.TexRow / 10.0f));

@@ -42,7 +42,6 @@ public class tekibuki2 : UnityEngine.MonoBehaviour
     public virtual void FixedUpdate()
     {
         UnityEngine.Vector3 posZ;
-        float newZ;
         if ((this.IsClone == 1)) 
         {
             this.Age++;
@@ -141,11 +140,10 @@ public class tekibuki2 : UnityEngine.MonoBehaviour
                 this.TexRow = 6;
             }
         }
-        newZ = (0 - 40);
         posZ = ((UnityEngine.Component)this).transform.position;
-        posZ.z = newZ;
+        posZ.z = -40;
         ((UnityEngine.Component)this).transform.position = posZ;
-        ((UnityEngine.Component)this).transform.Rotate(0, 0, 0 - 20);
+        ((UnityEngine.Component)this).transform.Rotate(0, 0, -20);
         ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(this.bukix / 10.0f, this.TexRow / 10.0f));
     }
 

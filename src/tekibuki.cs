@@ -29,12 +29,12 @@ public class tekibuki : UnityEngine.MonoBehaviour
     {
         UnityEngine.GameObject clone;
         clone = UnityEngine.GameObject.Find("tekibuki2");
-        clone = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)clone), new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x - 0.5F, ((UnityEngine.Component)this).transform.position.y - 0.2F, -50), UnityEngine.Quaternion.identity)));
+        clone = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)clone), new UnityEngine.Vector3(this.transform.position.x - 0.5F, this.transform.position.y - 0.2F, -50), UnityEngine.Quaternion.identity)));
     }
 
     public virtual void Start()
     {
-        if ((!(((UnityEngine.Object)((UnityEngine.Component)this).gameObject).name == "tekibuki"))) 
+        if ((!(this.gameObject.name == "tekibuki"))) 
         {
             this.IsClone = 1;
         }
@@ -153,31 +153,31 @@ public class tekibuki : UnityEngine.MonoBehaviour
                     this.TexRow = 6;
                 }
             }
-            posX = ((UnityEngine.Component)this).transform.position;
-            posX.x = ((UnityEngine.Component)this).transform.position.x + 0.2F;
-            ((UnityEngine.Component)this).transform.position = posX;
-            posZ = ((UnityEngine.Component)this).transform.position;
+            posX = this.transform.position;
+            posX.x = this.transform.position.x + 0.2F;
+            this.transform.position = posX;
+            posZ = this.transform.position;
             posZ.z = -40;
-            ((UnityEngine.Component)this).transform.position = posZ;
-            ((UnityEngine.Component)this).transform.Rotate(0, 0, -20);
-            if ((batorumyugoki.PositionY > ((UnityEngine.Component)this).transform.position.y)) 
+            this.transform.position = posZ;
+            this.transform.Rotate(0, 0, -20);
+            if ((batorumyugoki.PositionY > this.transform.position.y)) 
             {
-                posUp = ((UnityEngine.Component)this).transform.position;
-                posUp.y = ((UnityEngine.Component)this).transform.position.y + 0.1F;
-                ((UnityEngine.Component)this).transform.position = posUp;
+                posUp = this.transform.position;
+                posUp.y = this.transform.position.y + 0.1F;
+                this.transform.position = posUp;
             }
             else
             {
-                posDown = ((UnityEngine.Component)this).transform.position;
-                posDown.y = ((UnityEngine.Component)this).transform.position.y - 0.1F;
-                ((UnityEngine.Component)this).transform.position = posDown;
+                posDown = this.transform.position;
+                posDown.y = this.transform.position.y - 0.1F;
+                this.transform.position = posDown;
             }
-            ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(this.bukix / 10.0f, this.TexRow / 10.0f));
-            if ((((batorumyugoki.PositionX <= ((UnityEngine.Component)this).transform.position.x)) 
+            this.renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(this.bukix / 10.0f, this.TexRow / 10.0f));
+            if ((((batorumyugoki.PositionX <= this.transform.position.x)) 
                         && (Gadget.batorubamen == 104))) 
             {
                 Gadget.batorubamen = 105;
-                UnityEngine.Object.Destroy(((UnityEngine.Object)((UnityEngine.Component)this).gameObject));
+                UnityEngine.Object.Destroy(this.gameObject);
             }
         }
 

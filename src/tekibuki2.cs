@@ -29,7 +29,7 @@ public class tekibuki2 : UnityEngine.MonoBehaviour
     {
         this.Age = 0;
         this.Alpha = 1;
-        if ((!(((UnityEngine.Object)((UnityEngine.Component)this).gameObject).name == "tekibuki2"))) 
+        if ((!(this.gameObject.name == "tekibuki2"))) 
         {
             this.IsClone = 1;
         }
@@ -48,11 +48,11 @@ public class tekibuki2 : UnityEngine.MonoBehaviour
             this.Alpha = (this.Alpha - 0.04F);
             if ((this.Age > 10)) 
             {
-                UnityEngine.Object.Destroy(((UnityEngine.Object)((UnityEngine.Component)this).gameObject));
+                UnityEngine.Object.Destroy(this.gameObject);
             }
             if ((!(this.Alpha >= 0.1F))) 
             {
-                UnityEngine.Object.Destroy(((UnityEngine.Object)((UnityEngine.Component)this).gameObject));
+                UnityEngine.Object.Destroy(this.gameObject);
             }
         }
         this.katati = tekibuki.tekizoku;
@@ -140,11 +140,11 @@ public class tekibuki2 : UnityEngine.MonoBehaviour
                 this.TexRow = 6;
             }
         }
-        posZ = ((UnityEngine.Component)this).transform.position;
+        posZ = this.transform.position;
         posZ.z = -40;
-        ((UnityEngine.Component)this).transform.position = posZ;
-        ((UnityEngine.Component)this).transform.Rotate(0, 0, -20);
-        ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(this.bukix / 10.0f, this.TexRow / 10.0f));
+        this.transform.position = posZ;
+        this.transform.Rotate(0, 0, -20);
+        this.renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(this.bukix / 10.0f, this.TexRow / 10.0f));
     }
 
     public virtual void Main()

@@ -121,37 +121,31 @@ public class tekisenaka : MonoBehaviour
 		
 		
 		if(sugata==17){
-	  	  var b = 3;
 		Vector3 temp = transform.localScale;
-	    temp.x = b;
+	    temp.x = 3;
 	    transform.localScale = temp;
 	    
-	    var bb = 3;
 		Vector3 tempp = transform.localScale;
-	    tempp.y = bb;
+	    tempp.y = 3;
 	    transform.localScale = tempp;
 	    
-	    var bbb = 0.2f;
 		Vector3 temppp = transform.localScale;
-	    temppp.z = bbb;
+	    temppp.z = 0.2f;
 	    transform.localScale = temppp;
 	    
 	    }
 	    
 	    if(sugata==21){
-	  	  var bbbbb = 3;
 		Vector3 tempppppp = transform.localScale;
-	    tempppppp.x = bbbbb;
+	    tempppppp.x = 3;
 	    transform.localScale = tempppppp;
 	    
-	    var bbb1 = 3;
 		Vector3 tempp1 = transform.localScale;
-	    tempp1.y = bbb1;
+	    tempp1.y = 3;
 	    transform.localScale = tempp1;
 	    
-	    var bb1 = 0.2f;
 		Vector3 temppp1 = transform.localScale;
-	    temppp1.z = bb1;
+	    temppp1.z = 0.2f;
 	    transform.localScale = temppp1;
 	    
 	    }
@@ -162,18 +156,16 @@ public class tekisenaka : MonoBehaviour
 	    if(sugata==6){
 		
 		if(transform.localScale.x<0.95f){
-			var bbbb = 0.95f;
 			Vector3 temppppp = transform.localScale;
-		    temppppp.x = bbbb;
+		    temppppp.x = 0.95f;
 		    transform.localScale = temppppp;
 		}
 	    
 	    
 	    
 		if(transform.localScale.y<0.95f){
-			var bbb2 = 0.95f;
 			Vector3 temppp2 = transform.localScale;
-		    temppp2.y = bbb2;
+		    temppp2.y = 0.95f;
 		    transform.localScale = temppp2;
 		}
 	    
@@ -181,46 +173,40 @@ public class tekisenaka : MonoBehaviour
 	    
 		
 		if(transform.localScale.x>1.05f){
-			var b6 = 1.05f;
 			Vector3 temp6 = transform.localScale;
-		    temp6.x = b6;
+		    temp6.x = 1.05f;
 		    transform.localScale = temp6;
 		}
 	    
 	    
 	    
 		if(transform.localScale.y>1.05f){
-			var bb6 = 1.05f;
 			Vector3 tempp6 = transform.localScale;
-		    tempp6.y = bb6;
+		    tempp6.y = 1.05f;
 		    transform.localScale = tempp6;
 		}
 	    
 	    
 	    
 	    if(Direction==0){
-			var x = transform.localScale.x + 0.001f;
 			Vector3 temp1 = transform.localScale;
-		    temp1.x = x;
+		    temp1.x = transform.localScale.x + 0.001f;
 		    transform.localScale = temp1;
 		
 		
-			var xx = transform.localScale.y + 0.001f;
 			Vector3 temppp1 = transform.localScale;
-		    temppp1.y = xx;
+		    temppp1.y = transform.localScale.y + 0.001f;
 		    transform.localScale = temppp1;
 		}    
 	    
 	    if(Direction==1){
-			var x1 = transform.localScale.x - 0.001f;
 			Vector3 temp11 = transform.localScale;
-		    temp11.x = x1;
+		    temp11.x = transform.localScale.x - 0.001f;
 		    transform.localScale = temp11;
 		
 		
-			var xx1 = transform.localScale.y - 0.001f;
 			Vector3 temppp11 = transform.localScale;
-		    temppp11.y = xx1;
+		    temppp11.y = transform.localScale.y - 0.001f;
 		    transform.localScale = temppp11;
 		}
 		

@@ -121,32 +121,32 @@ public class tekisenaka : MonoBehaviour
 		
 		
 		if(sugata==17){
-		Vector3 temp = transform.localScale;
-	    temp.x = 3;
-	    transform.localScale = temp;
+		Vector3 scaleX = transform.localScale;
+	    scaleX.x = 3;
+	    transform.localScale = scaleX;
 	    
-		Vector3 tempp = transform.localScale;
-	    tempp.y = 3;
-	    transform.localScale = tempp;
+		Vector3 scaleY = transform.localScale;
+	    scaleY.y = 3;
+	    transform.localScale = scaleY;
 	    
-		Vector3 temppp = transform.localScale;
-	    temppp.z = 0.2f;
-	    transform.localScale = temppp;
+		Vector3 scaleZ = transform.localScale;
+	    scaleZ.z = 0.2f;
+	    transform.localScale = scaleZ;
 	    
 	    }
 	    
 	    if(sugata==21){
-		Vector3 tempppppp = transform.localScale;
-	    tempppppp.x = 3;
-	    transform.localScale = tempppppp;
+		Vector3 scaleX = transform.localScale;
+	    scaleX.x = 3;
+	    transform.localScale = scaleX;
 	    
-		Vector3 tempp1 = transform.localScale;
-	    tempp1.y = 3;
-	    transform.localScale = tempp1;
+		Vector3 scaleY = transform.localScale;
+	    scaleY.y = 3;
+	    transform.localScale = scaleY;
 	    
-		Vector3 temppp1 = transform.localScale;
-	    temppp1.z = 0.2f;
-	    transform.localScale = temppp1;
+		Vector3 scaleZ = transform.localScale;
+	    scaleZ.z = 0.2f;
+	    transform.localScale = scaleZ;
 	    
 	    }
 	    
@@ -156,58 +156,58 @@ public class tekisenaka : MonoBehaviour
 	    if(sugata==6){
 		
 		if(transform.localScale.x<0.95f){
-			Vector3 temppppp = transform.localScale;
-		    temppppp.x = 0.95f;
-		    transform.localScale = temppppp;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = 0.95f;
+		    transform.localScale = scaleX;
 		}
 	    
 	    
 	    
 		if(transform.localScale.y<0.95f){
-			Vector3 temppp2 = transform.localScale;
-		    temppp2.y = 0.95f;
-		    transform.localScale = temppp2;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = 0.95f;
+		    transform.localScale = scaleY;
 		}
 	    
 	    
 	    
 		
 		if(transform.localScale.x>1.05f){
-			Vector3 temp6 = transform.localScale;
-		    temp6.x = 1.05f;
-		    transform.localScale = temp6;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = 1.05f;
+		    transform.localScale = scaleX;
 		}
 	    
 	    
 	    
 		if(transform.localScale.y>1.05f){
-			Vector3 tempp6 = transform.localScale;
-		    tempp6.y = 1.05f;
-		    transform.localScale = tempp6;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = 1.05f;
+		    transform.localScale = scaleY;
 		}
 	    
 	    
 	    
 	    if(Direction==0){
-			Vector3 temp1 = transform.localScale;
-		    temp1.x = transform.localScale.x + 0.001f;
-		    transform.localScale = temp1;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = transform.localScale.x + 0.001f;
+		    transform.localScale = scaleX;
 		
 		
-			Vector3 temppp1 = transform.localScale;
-		    temppp1.y = transform.localScale.y + 0.001f;
-		    transform.localScale = temppp1;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = transform.localScale.y + 0.001f;
+		    transform.localScale = scaleY;
 		}    
 	    
 	    if(Direction==1){
-			Vector3 temp11 = transform.localScale;
-		    temp11.x = transform.localScale.x - 0.001f;
-		    transform.localScale = temp11;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = transform.localScale.x - 0.001f;
+		    transform.localScale = scaleX;
 		
 		
-			Vector3 temppp11 = transform.localScale;
-		    temppp11.y = transform.localScale.y - 0.001f;
-		    transform.localScale = temppp11;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = transform.localScale.y - 0.001f;
+		    transform.localScale = scaleY;
 		}
 		
 		

@@ -64,11 +64,11 @@ public class HpDisplay : MonoBehaviour
             }
             if (dareno > 9 && dareno < 100)
             {
-                naka = (int) (dareno / 10);
+                naka = dareno / 10;
             }
             if (dareno > 99)
             {
-                naka = (int) (dareno / 10 % 10);
+                naka = dareno / 10 % 10;
             }
             kazu = naka;
         }
@@ -80,7 +80,7 @@ public class HpDisplay : MonoBehaviour
             }
             if (dareno > 99)
             {
-                hidari = (int) (dareno / 100);
+                hidari = dareno / 100;
             }
             kazu = hidari;
         }

@@ -14,7 +14,7 @@ public class rosia2 : MonoBehaviour
 
 	public virtual void PlaySound()
 	{
-		if ((bool)koukaon)
+		if (koukaon)
 		{
 			base.audio.clip = koukaon;
 			base.audio.Play();
@@ -23,8 +23,8 @@ public class rosia2 : MonoBehaviour
 
 	public virtual void Duplicate()
 	{
-		GameObject gameObject = GameObject.Find("rosia2");
-		gameObject = (GameObject)UnityEngine.Object.Instantiate(gameObject, new Vector3(base.transform.position.x, base.transform.position.y, -40f), Quaternion.identity);
+		GameObject clone = GameObject.Find("rosia2");
+		clone = (GameObject)UnityEngine.Object.Instantiate(clone, new Vector3(base.transform.position.x, base.transform.position.y, -40f), Quaternion.identity);
 	}
 
 	public virtual void Start()

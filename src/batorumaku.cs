@@ -16,7 +16,6 @@ public class batorumaku : MonoBehaviour
 		HalfWidth = Screen.width / 2;
 		HalfHeight = Screen.height / 2;
 	
-		Vector3 pos = Camera.main.WorldToScreenPoint(transform.position); //カメラ位置に変換(追従用)
 		Vector3 screenPos = new Vector3 (HalfWidth,HalfHeight, 10);
 		Vector2 Pos1 = Camera.main.ScreenToWorldPoint(screenPos); //スクリーン位置から３次元空間の位置に変換する
 		

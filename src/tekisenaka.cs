@@ -121,38 +121,32 @@ public class tekisenaka : MonoBehaviour
 		
 		
 		if(sugata==17){
-	  	  var b = 3;
-		Vector3 temp = transform.localScale;
-	    temp.x = b;
-	    transform.localScale = temp;
+		Vector3 scaleX = transform.localScale;
+	    scaleX.x = 3;
+	    transform.localScale = scaleX;
 	    
-	    var bb = 3;
-		Vector3 tempp = transform.localScale;
-	    tempp.y = bb;
-	    transform.localScale = tempp;
+		Vector3 scaleY = transform.localScale;
+	    scaleY.y = 3;
+	    transform.localScale = scaleY;
 	    
-	    var bbb = 0.2f;
-		Vector3 temppp = transform.localScale;
-	    temppp.z = bbb;
-	    transform.localScale = temppp;
+		Vector3 scaleZ = transform.localScale;
+	    scaleZ.z = 0.2f;
+	    transform.localScale = scaleZ;
 	    
 	    }
 	    
 	    if(sugata==21){
-	  	  var bbbbb = 3;
-		Vector3 tempppppp = transform.localScale;
-	    tempppppp.x = bbbbb;
-	    transform.localScale = tempppppp;
+		Vector3 scaleX = transform.localScale;
+	    scaleX.x = 3;
+	    transform.localScale = scaleX;
 	    
-	    var bbb1 = 3;
-		Vector3 tempp1 = transform.localScale;
-	    tempp1.y = bbb1;
-	    transform.localScale = tempp1;
+		Vector3 scaleY = transform.localScale;
+	    scaleY.y = 3;
+	    transform.localScale = scaleY;
 	    
-	    var bb1 = 0.2f;
-		Vector3 temppp1 = transform.localScale;
-	    temppp1.z = bb1;
-	    transform.localScale = temppp1;
+		Vector3 scaleZ = transform.localScale;
+	    scaleZ.z = 0.2f;
+	    transform.localScale = scaleZ;
 	    
 	    }
 	    
@@ -162,66 +156,58 @@ public class tekisenaka : MonoBehaviour
 	    if(sugata==6){
 		
 		if(transform.localScale.x<0.95f){
-			var bbbb = 0.95f;
-			Vector3 temppppp = transform.localScale;
-		    temppppp.x = bbbb;
-		    transform.localScale = temppppp;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = 0.95f;
+		    transform.localScale = scaleX;
 		}
 	    
 	    
 	    
 		if(transform.localScale.y<0.95f){
-			var bbb2 = 0.95f;
-			Vector3 temppp2 = transform.localScale;
-		    temppp2.y = bbb2;
-		    transform.localScale = temppp2;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = 0.95f;
+		    transform.localScale = scaleY;
 		}
 	    
 	    
 	    
 		
 		if(transform.localScale.x>1.05f){
-			var b6 = 1.05f;
-			Vector3 temp6 = transform.localScale;
-		    temp6.x = b6;
-		    transform.localScale = temp6;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = 1.05f;
+		    transform.localScale = scaleX;
 		}
 	    
 	    
 	    
 		if(transform.localScale.y>1.05f){
-			var bb6 = 1.05f;
-			Vector3 tempp6 = transform.localScale;
-		    tempp6.y = bb6;
-		    transform.localScale = tempp6;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = 1.05f;
+		    transform.localScale = scaleY;
 		}
 	    
 	    
 	    
 	    if(Direction==0){
-			var x = transform.localScale.x + 0.001f;
-			Vector3 temp1 = transform.localScale;
-		    temp1.x = x;
-		    transform.localScale = temp1;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = transform.localScale.x + 0.001f;
+		    transform.localScale = scaleX;
 		
 		
-			var xx = transform.localScale.y + 0.001f;
-			Vector3 temppp1 = transform.localScale;
-		    temppp1.y = xx;
-		    transform.localScale = temppp1;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = transform.localScale.y + 0.001f;
+		    transform.localScale = scaleY;
 		}    
 	    
 	    if(Direction==1){
-			var x1 = transform.localScale.x - 0.001f;
-			Vector3 temp11 = transform.localScale;
-		    temp11.x = x1;
-		    transform.localScale = temp11;
+			Vector3 scaleX = transform.localScale;
+		    scaleX.x = transform.localScale.x - 0.001f;
+		    transform.localScale = scaleX;
 		
 		
-			var xx1 = transform.localScale.y - 0.001f;
-			Vector3 temppp11 = transform.localScale;
-		    temppp11.y = xx1;
-		    transform.localScale = temppp11;
+			Vector3 scaleY = transform.localScale;
+		    scaleY.y = transform.localScale.y - 0.001f;
+		    transform.localScale = scaleY;
 		}
 		
 		

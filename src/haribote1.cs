@@ -33,23 +33,20 @@ if(Gadget.bamen==5||Gadget.bamen==1||Gadget.bamen==3){renderer.material.color = 
 
 			if(Gadget.mojiset[0] != 99 || Gadget.bamen==2 || Gadget.bamen==5 || Gadget.bamen==1 || Gadget.bamen==3 || Gadget.bamen==999 || Gadget.bamen==5000 || Gadget.bamen==5001 || Gadget.bamen==4000 || Gadget.bamen==4001 || Gadget.bamen==599){
 			
-			int a = 0;
 			Vector3 pos = transform.position;
-			pos.x=a;
+			pos.x=0;
 			transform.position = pos;
 
-			int b = 0;
 			pos = transform.position;
-			pos.y=b;
+			pos.y=0;
 			transform.position = pos;
 
 
 
 			}else{
 
-                        int a = -500;
                         Vector3 pos = transform.position;
-                        pos.x = a;
+                        pos.x = -500;
                         transform.position = pos;
                         }
 

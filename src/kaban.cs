@@ -35,14 +35,12 @@ ScreenCenterY=(Screen.height/55)*3;
 
 	if(Gadget.mojiset[0] != 99){
 
-int a = 0;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=0;
 transform.position = pos;
 
-int b = 0;
 pos = transform.position;
-pos.y=b;
+pos.y=0;
 transform.position = pos;
 		
 
@@ -52,9 +50,8 @@ transform.position = pos;
 		
 
 
-	int a = -5000;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=-5000;
 transform.position = pos;
 
 
@@ -65,7 +62,7 @@ screenSpace = Camera.main.WorldToScreenPoint(transform.position);
 
 downPos = new Vector3(ScreenCenterX,ScreenCenterY, 10);
 
-curPosition = (Vector2)Camera.main.ScreenToWorldPoint(downPos);
+curPosition = Camera.main.ScreenToWorldPoint(downPos);
 
 
 
@@ -74,14 +71,12 @@ curPosition = (Vector2)Camera.main.ScreenToWorldPoint(downPos);
 	if(Gadget.bamen==0 && Gadget.itembox==0){
 
 	
-	float a=curPosition.x;
 	Vector3 pos = mytransform.position;
-	pos.x=a;
+	pos.x=curPosition.x;
 	mytransform.position = pos;
 
-	float b=curPosition.y;
 	pos = mytransform.position;
-	pos.y=b;
+	pos.y=curPosition.y;
 	mytransform.position = pos;
 
 	}
@@ -89,14 +84,12 @@ curPosition = (Vector2)Camera.main.ScreenToWorldPoint(downPos);
 
 	if(Gadget.bamen==1||Gadget.bamen==3||Gadget.bamen==5){
 
-	int a = -1000;
 Vector3 pos = mytransform.position;
-pos.x=a;
+pos.x=-1000;
 mytransform.position = pos;
 
-int b = -1000;
 pos = mytransform.position;
-pos.y=b;
+pos.y=-1000;
 mytransform.position = pos;
 
 	}
@@ -104,14 +97,12 @@ mytransform.position = pos;
 
 	if(Gadget.itembox==1){
 
-	int a = -1000;
 Vector3 pos = mytransform.position;
-pos.x=a;
+pos.x=-1000;
 mytransform.position = pos;
 
-int b = -1000;
 pos = mytransform.position;
-pos.y=b;
+pos.y=-1000;
 mytransform.position = pos;
 
 	}

@@ -21,20 +21,18 @@ ScreenOffsetY=-200;
 
 }
 Vector3 downPos = new Vector3(ScreenCenterX,ScreenOffsetY, 10);
-Vector2 curPosition = (Vector2)Camera.main.ScreenToWorldPoint(downPos);
+Vector2 curPosition = Camera.main.ScreenToWorldPoint(downPos);
 
 
 	if(Gadget.bamen==0){
 
 
-	float a=curPosition.x;
 	Vector3 pos = transform.position;
-	pos.x=a;
+	pos.x=curPosition.x;
 	transform.position = pos;
 
-	float b=curPosition.y;
 	pos = transform.position;
-	pos.y=b;
+	pos.y=curPosition.y;
 	transform.position = pos;
 
 	}
@@ -44,14 +42,12 @@ Vector2 curPosition = (Vector2)Camera.main.ScreenToWorldPoint(downPos);
 
 
 
-			int a = -500;
 			Vector3 pos = transform.position;
-			pos.x=a;
+			pos.x=-500;
 			transform.position = pos;
 
-			int b = -500;
 			pos = transform.position;
-			pos.y=b;
+			pos.y=-500;
 			transform.position = pos;
 
 

@@ -16,14 +16,12 @@ public class kaban3 : MonoBehaviour {
 
 if(Gadget.mojiset[0] != 99){
 
-int a = 0;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=0;
 transform.position = pos;
 
-int b = 0;
 pos = transform.position;
-pos.y=b;
+pos.y=0;
 transform.position = pos;
 
 
@@ -31,9 +29,8 @@ transform.position = pos;
 }else{
 
 
-int a = -500;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=-500;
 transform.position = pos;
 
 
@@ -46,18 +43,16 @@ ScreenBottomY=Screen.height-40;
 
 
 Vector3 downPos = new Vector3(ScreenCenterX,ScreenBottomY, 10);
-Vector2 curPosition = (Vector2)Camera.main.ScreenToWorldPoint(downPos);
+Vector2 curPosition = Camera.main.ScreenToWorldPoint(downPos);
 
 
 if(Gadget.itembox==0){
-	float a=curPosition.x;
 	Vector3 pos = transform.position;
-	pos.x=a;
+	pos.x=curPosition.x;
 	transform.position = pos;
 
-	float b=curPosition.y;
 	pos = transform.position;
-	pos.y=b;
+	pos.y=curPosition.y;
 	transform.position = pos;
 }
 
@@ -68,14 +63,12 @@ if(Gadget.itembox==0){
 if(Gadget.itembox==1){
 
 
-int a = -100;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=-100;
 transform.position = pos;
 
-int b = -100;
 pos = transform.position;
-pos.y=b;
+pos.y=-100;
 transform.position = pos;
 
 

@@ -47,16 +47,14 @@ tama1 = (GameObject)Instantiate ( tama1 , new Vector3 ( transform.position.x , t
 
 if(Gadget.bamen==2){
 
-int a = -100;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=-100;
 transform.position = pos;
 }
 
 if(Gadget.bamen==3){
-float a=3.5f;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=3.5f;
 transform.position = pos;
 
 }

@@ -8,9 +8,8 @@ public class tomosibi : MonoBehaviour
 
     public virtual void Start()
     {
-        var baseZ = -20;
         var pos = transform.position;
-        pos.z = baseZ;
+        pos.z = -20;
         transform.position = pos;
 
         FrameCount = 0;

@@ -34,10 +34,9 @@ public class kakera3 : MonoBehaviour {
     	owari = 0;
        retu = (int)transform.position.z;
 
-      int c = 0;
-    	Vector3 d = transform.position;
-    	d.z = c;
-      transform.position = d;
+    	Vector3 pos = transform.position;
+    	pos.z = 0;
+      transform.position = pos;
 
 	if(Gadget.PuzzleState == -1){
 	Characters[0] = "ム";

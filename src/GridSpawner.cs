@@ -10,71 +10,70 @@ public class GridSpawner : MonoBehaviour
 
     public virtual void SpawnGrid()
     {
-        int num;
-        num = default(int);
-        float num2 = -3.5f;
-        float num3 = 4.8f;
-        float num4 = -0.2f;
-        num = 0;
-        for (; num < 77; num = num + 1) {
-            GameObject gameObject = GameObject.Find("waku");
-            if (num < 5) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(0 + num2, 0 - num + num3, (float)num), Quaternion.identity));
+        int code;
+        float left = -3.5f;
+        float top = 4.8f;
+        float gap = -0.2f;
+        code = 0;
+        for (; code < 77; code = code + 1) {
+            GameObject waku = GameObject.Find("waku");
+            if (code < 5) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(0 + left, 0 - code + top, code), Quaternion.identity));
             }
-            if (num > 4 && num < 10) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(1 + num2, -num + 5 + num3, (float)num), Quaternion.identity));
+            if (code > 4 && code < 10) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(1 + left, -code + 5 + top, code), Quaternion.identity));
             }
-            if (num > 9 && num < 15) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(2 + num2, -num + 10 + num3, (float)num), Quaternion.identity));
+            if (code > 9 && code < 15) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(2 + left, -code + 10 + top, code), Quaternion.identity));
             }
-            if (num > 14 && num < 20) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(3 + num2, -num + 15 + num3, (float)num), Quaternion.identity));
+            if (code > 14 && code < 20) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(3 + left, -code + 15 + top, code), Quaternion.identity));
             }
-            if (num > 19 && num < 25) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(4 + num2, -num + 20 + num3, (float)num), Quaternion.identity));
+            if (code > 19 && code < 25) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(4 + left, -code + 20 + top, code), Quaternion.identity));
             }
-            if (num > 24 && num < 30) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(5 + num2, -num + 25 + num3, (float)num), Quaternion.identity));
+            if (code > 24 && code < 30) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(5 + left, -code + 25 + top, code), Quaternion.identity));
             }
-            if (num > 29 && num < 35) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(6 + num2, -num + 30 + num3, (float)num), Quaternion.identity));
+            if (code > 29 && code < 35) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(6 + left, -code + 30 + top, code), Quaternion.identity));
             }
-            if (num > 34 && num < 40) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(7 + num2, -num + 35 + num3, (float)num), Quaternion.identity));
+            if (code > 34 && code < 40) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(7 + left, -code + 35 + top, code), Quaternion.identity));
             }
-            if (num > 39 && num < 45) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(0 + num2, 0 - num + 40 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 39 && code < 45) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(0 + left, 0 - code + 40 - 5 + top + gap, code), Quaternion.identity));
             }
-            if (num > 44 && num < 50) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(1 + num2, -num + 45 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 44 && code < 50) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(1 + left, -code + 45 - 5 + top + gap, code), Quaternion.identity));
             }
-            if (num > 49 && num < 55) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(2 + num2, -num + 50 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 49 && code < 55) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(2 + left, -code + 50 - 5 + top + gap, code), Quaternion.identity));
             }
-            if (num > 54 && num < 60) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(3 + num2, -num + 55 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 54 && code < 60) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(3 + left, -code + 55 - 5 + top + gap, code), Quaternion.identity));
             }
-            if (num > 59 && num < 65) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(4 + num2, -num + 60 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 59 && code < 65) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(4 + left, -code + 60 - 5 + top + gap, code), Quaternion.identity));
             }
-            if (num > 64 && num < 70) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(5 + num2, -num + 65 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 64 && code < 70) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(5 + left, -code + 65 - 5 + top + gap, code), Quaternion.identity));
             }
-            if (num > 69 && num < 75) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(6 + num2, -num + 70 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 69 && code < 75) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(6 + left, -code + 70 - 5 + top + gap, code), Quaternion.identity));
             }
-            if (num > 74 && num < 77) {
-                gameObject = ((GameObject)Instantiate(gameObject, new Vector3(7 + num2, -num + 75 - 5 + num3 + num4, (float)num), Quaternion.identity));
+            if (code > 74 && code < 77) {
+                waku = ((GameObject)Instantiate(waku, new Vector3(7 + left, -code + 75 - 5 + top + gap, code), Quaternion.identity));
             }
         }
     }
 
     public virtual void SpawnControllers()
     {
-        GameObject gameObject = GameObject.Find("con");
-        gameObject = ((GameObject)Instantiate(gameObject, new Vector3((float)-3, (float)-3, (float)0), Quaternion.identity));
-        GameObject gameObject2 = GameObject.Find("con2");
-        gameObject2 = ((GameObject)Instantiate(gameObject2, new Vector3((float)3, (float)-3, (float)0), Quaternion.identity));
+        GameObject con = GameObject.Find("con");
+        con = ((GameObject)Instantiate(con, new Vector3(-3, -3, 0), Quaternion.identity));
+        GameObject con2 = GameObject.Find("con2");
+        con2 = ((GameObject)Instantiate(con2, new Vector3(3, -3, 0), Quaternion.identity));
     }
 
     public virtual void Start()

@@ -19,11 +19,9 @@ public class kanban : MonoBehaviour {
 
     public virtual void FixedUpdate() {
     if(MainMenu.PageIndex == 1){
-	   float a = transform.position.x - 0.1f;
-
-    	   Vector3 b = transform.position;
-    	   b.x = a;
-  transform.position = b;
+    	   Vector3 pos = transform.position;
+    	   pos.x = pos.x - 0.1f;
+  transform.position = pos;
    }
 
 

@@ -30,8 +30,8 @@ public class DialogueTrigger : MonoBehaviour
 	
 	public void Duplicate ()
 	{
-		GameObject kk = GameObject.Find( "nonp12" );
-		kk = ( GameObject ) Object.Instantiate( kk, new Vector3( this.transform.position.x, this.transform.position.y, ( float ) 0 ), Quaternion.identity );
+		GameObject nonp12 = GameObject.Find( "nonp12" );
+		nonp12 = ( GameObject ) Object.Instantiate( nonp12, new Vector3( this.transform.position.x, this.transform.position.y, 0 ), Quaternion.identity );
 	}
 	
 	public void Start ()
@@ -64,17 +64,15 @@ public class DialogueTrigger : MonoBehaviour
 		}
 		if ( !( myitigime.TargetY <= this.transform.position.y ) )
 		{
-			int _tmp0 = (-1);
-			Vector3 _tmp1 = transform.position;
-			_tmp1.z = _tmp0;
-			transform.position = _tmp1;
+			Vector3 pos = transform.position;
+			pos.z = -1;
+			transform.position = pos;
 		}
 		else
 		{
-			int _tmp2 = (0);
-			Vector3 _tmp3 = transform.position;
-			_tmp3.z = _tmp2;
-			transform.position = _tmp3;
+			Vector3 pos = transform.position;
+			pos.z = 0;
+			transform.position = pos;
 		}
 		FrameCounter++;
 		if ( FrameCounter > 45 )
@@ -104,7 +102,7 @@ public class DialogueTrigger : MonoBehaviour
 		if ( FacingX == -1 ) GetComponent<Renderer> ().material.SetTextureOffset( "_MainTex", new Vector2( tate, 0.25F ) );
 		if ( FacingX == 1 ) GetComponent<Renderer> ().material.SetTextureOffset( "_MainTex", new Vector2( tate, 0.5F ) );
 		if ( FacingX == 0 ) GetComponent<Renderer> ().material.SetTextureOffset( "_MainTex", new Vector2( tate, 0.75F ) );
-		if ( uesita == 1 ) GetComponent<Renderer> ().material.SetTextureOffset( "_MainTex", new Vector2( tate, ( float ) 0 ) );
+		if ( uesita == 1 ) GetComponent<Renderer> ().material.SetTextureOffset( "_MainTex", new Vector2( tate, 0 ) );
 	}
 	
 	public void OnTriggerEnter ( Collider collider ) 

@@ -4,8 +4,8 @@ using UnityEngine;
 [Serializable]
 public class nonpugoki : MonoBehaviour
 {
-    private int z;
-    private int zz;
+    private int FrameCounter;
+    private int FrameIndex;
     public int katati;
     public int Phase;
     public int daburi;
@@ -25,12 +25,12 @@ public class nonpugoki : MonoBehaviour
 
     public virtual void  FixedUpdate ()
     {
-        z = z + 1;
-        if (z > 205) {
-            z = 0;
-            zz = zz + 1;
-            if (zz > 2) {
-                zz = 0;
+        FrameCounter = FrameCounter + 1;
+        if (FrameCounter > 205) {
+            FrameCounter = 0;
+            FrameIndex = FrameIndex + 1;
+            if (FrameIndex > 2) {
+                FrameIndex = 0;
             }
         }
         if (katati == 0) {
@@ -45,13 +45,13 @@ public class nonpugoki : MonoBehaviour
         if (katati == 3) {
             yoko = 0.75f;
         }
-        if (zz == 0) {
+        if (FrameIndex == 0) {
             tate = 0;
         }
-        if (zz == 1) {
+        if (FrameIndex == 1) {
             tate = 0.25f;
         }
-        if (zz == 2) {
+        if (FrameIndex == 2) {
             tate = 0.5f;
         }
         this.renderer.material.SetTextureOffset("_MainTex", new Vector2(tate, yoko));

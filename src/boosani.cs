@@ -22,13 +22,13 @@ public class boosani : MonoBehaviour
                 FrameIndex = 0;
         }
         if (FrameIndex == 0) {
-            renderer.material.SetTextureOffset("_MainTex", new Vector2((float)0, (float)0));
+            renderer.material.SetTextureOffset("_MainTex", new Vector2(0, 0));
         }
         if (FrameIndex == 1) {
-            renderer.material.SetTextureOffset("_MainTex", new Vector2((float)0, 0.5f));
+            renderer.material.SetTextureOffset("_MainTex", new Vector2(0, 0.5f));
         }
         if (FrameIndex == 2) {
-            renderer.material.SetTextureOffset("_MainTex", new Vector2(0.5f, (float)0));
+            renderer.material.SetTextureOffset("_MainTex", new Vector2(0.5f, 0));
         }
         if (FrameIndex == 3) {
             renderer.material.SetTextureOffset("_MainTex", new Vector2(0.5f, 0.5f));

@@ -66,8 +66,8 @@ public class ametubu : MonoBehaviour
 	public void OnTriggerEnter( Collider collider )
 	{
    
-		RandomScaleJitter2 sss = collider.GetComponent(typeof(RandomScaleJitter2)) as RandomScaleJitter2;
-		if( sss == null )
+		RandomScaleJitter2 kasa = collider.GetComponent(typeof(RandomScaleJitter2)) as RandomScaleJitter2;
+		if( kasa == null )
 		{
 			
 		}
@@ -80,8 +80,8 @@ public class ametubu : MonoBehaviour
 
 		}
 
-		pyidou sss2 = collider.GetComponent(typeof(pyidou)) as pyidou;
-		if( sss2 == null )
+		pyidou karada = collider.GetComponent(typeof(pyidou)) as pyidou;
+		if( karada == null )
 		{return;
 			
 		}

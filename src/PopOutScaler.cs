@@ -10,17 +10,11 @@ public class PopOutScaler : MonoBehaviour
 
     public virtual void Start()
     {
-        float x = 0.1f;
         Vector3 vector = transform.localScale;
-        float num;
-        Vector3 vector2;
-        float y;
-        vector.x = y = x;
+        vector.x = 0.1f;
         transform.localScale = vector;
-        num = 0.1f;
-        vector2 = transform.localScale;
-        float z;
-        vector2.y = z = num;
+        Vector3 vector2 = transform.localScale;
+        vector2.y = 0.1f;
         transform.localScale = vector2;
         ActiveFlag = 0;
         if (gameObject.name != "hajikeru") {
@@ -31,14 +25,11 @@ public class PopOutScaler : MonoBehaviour
     public virtual void FixedUpdate()
     {
         if (ActiveFlag == 1) {
-            float x = transform.localScale.x + 0.02f;
             Vector3 vector = transform.localScale;
-            vector.x = x;
+            vector.x = vector.x + 0.02f;
             transform.localScale = vector;
-            float num = transform.localScale.y + 0.02f;
             Vector3 vector2 = transform.localScale;
-            float y;
-            vector2.y = y = num;
+            vector2.y = vector2.y + 0.02f;
             transform.localScale = vector2;
             if (transform.localScale.x > 1)
                 Destroy(gameObject);

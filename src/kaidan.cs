@@ -8,10 +8,9 @@ public class kaidan : MonoBehaviour
 	public int nagare;
 	public void Start ()
 	{
-		int cc = ( -50 );
-		Vector3 _tmp0 = transform.position;
-		_tmp0.z = cc;
-		transform.position = _tmp0;
+		Vector3 pos = transform.position;
+		pos.z = -50;
+		transform.position = pos;
 		nagare = 0;
 	}
 	
@@ -19,30 +18,25 @@ public class kaidan : MonoBehaviour
 	{
 		ScreenCenterX = Screen.width / 2;
 		ScreenOffsetY = Screen.height / 2 - 200;
-		Vector3 cc = Camera.main.WorldToScreenPoint( transform.position );
-		Vector3 pos = new Vector3( ( float )ScreenCenterX, ( float )ScreenOffsetY, ( float ) 10 );
-		Vector2 tt = ( Vector2 ) Camera.main.ScreenToWorldPoint( pos );
+		Vector3 screenPos = new Vector3( ScreenCenterX, ScreenOffsetY, 10 );
+		Vector2 curPosition = Camera.main.ScreenToWorldPoint( screenPos );
 		if ( Gadget.komando == 1 )
 		{
-			float _tmp0 = tt.x;
-			Vector3 _tmp1 = transform.position;
-			_tmp1.x = _tmp0;
-			transform.position = _tmp1;
-			float _tmp2 = tt.y;
-			Vector3 _tmp3 = transform.position;
-			_tmp3.y = _tmp2;
-			transform.position = _tmp3;
+			Vector3 pos = transform.position;
+			pos.x = curPosition.x;
+			transform.position = pos;
+			pos = transform.position;
+			pos.y = curPosition.y;
+			transform.position = pos;
 		}
 		if ( Gadget.komando == 0 )
 		{
-			int _tmp4 = ( -100 );
-			Vector3 _tmp5 = transform.position;
-			_tmp5.x = _tmp4;
-			transform.position = _tmp5;
-			int _tmp6 = ( -100 );
-			Vector3 _tmp7 = transform.position;
-			_tmp7.y = _tmp6;
-			transform.position = _tmp7;
+			Vector3 pos = transform.position;
+			pos.x = -100;
+			transform.position = pos;
+			pos = transform.position;
+			pos.y = -100;
+			transform.position = pos;
 		}
 	}
 }

@@ -5,9 +5,8 @@ public class Afterimage : MonoBehaviour {
 	public int ShouldExpire;
 	// Use this for initialization
 	void Start () {
-			int nz = -20;
 			Vector3 nm = transform.position;
-				nm.z = nz;
+				nm.z = -20;
 				transform.position = nm;
 				
 				

@@ -9,9 +9,8 @@ public int ScreenOffsetY;
 	// Use this for initialization
         public void Start () {
 
-int a = -50;
 Vector3 pos = transform.position;
-pos.z=a;
+pos.z=-50;
 transform.position = pos;
 nagare=0;
 

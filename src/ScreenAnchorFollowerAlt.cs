@@ -9,9 +9,8 @@ public int ScreenOffsetY;
 	// Use this for initialization
         public void Start () {
 
-int a = -50;
 Vector3 pos = transform.position;
-pos.z=a;
+pos.z=-50;
 transform.position = pos;
 nagare=0;
 
@@ -24,32 +23,28 @@ ScreenCenterX=Screen.width/2;
 ScreenOffsetY=Screen.height/2-200;
 
 Vector3 downPos = new Vector3(ScreenCenterX,ScreenOffsetY, 10);
-Vector2 curPosition = (Vector2)Camera.main.ScreenToWorldPoint(downPos);
+Vector2 curPosition = Camera.main.ScreenToWorldPoint(downPos);
 
 	if(Gadget.bamen==5001||Gadget.bamen==4001){
 
-	float a=curPosition.x;
 	Vector3 pos = transform.position;
-	pos.x=a;
+	pos.x=curPosition.x;
 	transform.position = pos;
 
-	float b=curPosition.y;
 	pos = transform.position;
-	pos.y=b;
+	pos.y=curPosition.y;
 	transform.position = pos;
 
 	}
 
 if(Gadget.bamen==0){
 
-int a = -100;
 Vector3 pos = transform.position;
-pos.x=a;
+pos.x=-100;
 transform.position = pos;
 
-int b = -100;
 pos = transform.position;
-pos.y=b;
+pos.y=-100;
 transform.position = pos;
 
 	}

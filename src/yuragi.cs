@@ -8,13 +8,11 @@ public class yuragi : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-			float nx = Random.Range(1.2f,1.5f);
 	Vector3 nm = transform.localScale;
-	nm.x = nx;
+	nm.x = Random.Range(1.2f,1.5f);
 	transform.localScale = nm;
-	float ny = Random.Range(1.2f,1.5f);
 	Vector3 ym = transform.localScale;
-	ym.y = ny;
+	ym.y = Random.Range(1.2f,1.5f);
 	transform.localScale = ym;
 	}
 }

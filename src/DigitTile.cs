@@ -13,20 +13,14 @@ public class DigitTile : MonoBehaviour
     public virtual void Start()
     {
         this.TileNumber = UnityEngine.Random.Range(0, 10);
-        int num = 0;
         Vector3 vector = transform.position;
-        float z;
-        vector.z = z = num;
+        vector.z = 0;
         transform.position = vector;
-        int num2 = -1;
         Vector3 vector2 = transform.localScale;
-        float y;
-        vector2.y = y = num2;
+        vector2.y = -1;
         transform.localScale = vector2;
-        int num3 = -1;
         Vector3 vector3 = transform.localScale;
-        float x;
-        vector3.x = x = num3;
+        vector3.x = -1;
         transform.localScale = vector3;
     }
 

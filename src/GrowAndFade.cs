@@ -19,25 +19,17 @@ public class GrowAndFade : MonoBehaviour
 
     public virtual void Start()
     {
-        int num = 1;
         Vector3 vector = transform.localScale;
-        int num2;
         Vector3 vector2;
-        int num3;
         Vector3 vector3;
-        float y;
-        vector.x = y = num;
+        vector.x = 1;
         transform.localScale = vector;
-        num2 = 1;
         vector2 = transform.localScale;
-        float num4;
-        vector2.y = num4 = num2;
+        vector2.y = 1;
         transform.localScale = vector2;
         Alpha = 1;
-        num3 = -40;
         vector3 = transform.position;
-        float z;
-        vector3.z = z = num3;
+        vector3.z = -40;
         transform.position = vector3;
         FrameCount = 0;
         if (gameObject.name != "bom") {
@@ -55,14 +47,11 @@ public class GrowAndFade : MonoBehaviour
             if (Alpha > 0) {
                 Alpha -= 0.02f;
             }
-            float x = transform.localScale.x + 0.1f;
             Vector3 vector = transform.localScale;
-            vector.x = x;
+            vector.x = transform.localScale.x + 0.1f;
             transform.localScale = vector;
-            float num = transform.localScale.y + 0.1f;
             Vector3 vector2 = transform.localScale;
-            float y;
-            vector2.y = y = num;
+            vector2.y = transform.localScale.y + 0.1f;
             transform.localScale = vector2;
             renderer.material.color = new Color(Alpha, Alpha, Alpha, Alpha);
             if (FrameCount > 16)

@@ -10,10 +10,8 @@ public class ShrinkAndDestroy : MonoBehaviour
 
     public virtual void Start()
     {
-        int num = 1;
         Vector3 vector = transform.localScale;
-        float x;
-        vector.x = x = num;
+        vector.x = 1;
         transform.localScale = vector;
         if (gameObject.name != "bom2") {
             ActiveFlag = 0;
@@ -25,14 +23,11 @@ public class ShrinkAndDestroy : MonoBehaviour
     public virtual void FixedUpdate()
     {
         if (ActiveFlag == 0) {
-            float x = transform.localScale.x - 0.02f;
             Vector3 vector = transform.localScale;
-            vector.x = x;
+            vector.x = transform.localScale.x - 0.02f;
             transform.localScale = vector;
-            float num = transform.localScale.y - 0.02f;
             Vector3 vector2 = transform.localScale;
-            float y;
-            vector2.y = y = num;
+            vector2.y = transform.localScale.y - 0.02f;
             transform.localScale = vector2;
             if (transform.localScale.x < 0.1f)
                 Destroy(gameObject);

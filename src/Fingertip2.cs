@@ -147,30 +147,24 @@ public class Fingertip2 : MonoBehaviour {
 			SavedX = transform.position.x;
     		SavedY = transform.position.y;
 			
-			float nx = SavedX;
 		Vector3 nm = my_iti.transform.position;
-		nm.x = nx;
+		nm.x = SavedX;
 		my_iti.transform.position = nm;
-		float mx = SavedX;
 				Vector3 mm = mokuteki.transform.position;
-				mm.x = mx;
+				mm.x = SavedX;
 				mokuteki.transform.position = mm;
-				float ax = SavedX;
 				Vector3 am = my_sugata.transform.position;
-				am.x = ax;
+				am.x = SavedX;
 				my_sugata.transform.position = am;
 				
-		float ny = SavedY;
 		Vector3 by = my_iti.transform.position;
-		by.y = ny;
+		by.y = SavedY;
 		my_iti.transform.position = by;
-		float my = SavedY;
 				Vector3 cy = mokuteki.transform.position;
-				cy.y = my;
+				cy.y = SavedY;
 				mokuteki.transform.position = cy;
-				float ay = SavedY;
 				Vector3 ym = my_sugata.transform.position;
-				ym.y = ay;
+				ym.y = SavedY;
 				my_sugata.transform.position = ym;
 				
 				myitigime.TargetX = SavedX;
@@ -451,9 +445,8 @@ public class Fingertip2 : MonoBehaviour {
 			}
                    
 				
-			int sx=-3000;
 			    Vector3 mx = transform.position;
-				mx.x = sx;
+				mx.x = -3000;
 				transform.position = mx;
 				
 			

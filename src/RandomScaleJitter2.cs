@@ -16,33 +16,28 @@ public float RandomOffset;
 
 RandomOffset = Random.Range(-1f, 1f);
 if(-1.8f < RandomOffset && RandomOffset <1.8f){
-float a = Random.Range(-0.9f, -1.1f);
 Vector3 b = transform.localScale;
-b.x = a;
+b.x = Random.Range(-0.9f, -1.1f);
 transform.localScale = b;
 
-float c = Random.Range(-0.9f, -1.1f);
 Vector3 d = transform.localScale;
-d.y = c;
+d.y = Random.Range(-0.9f, -1.1f);
 transform.localScale = d;
 
 }
 RandomOffset = Random.Range(-0.02f, 0.02f);
 
 if(Gadget.noroi == 12){
-float hx = myitigime.TargetX + RandomOffset;
 Vector3 h = transform.position;
-h.x = hx;
+h.x = myitigime.TargetX + RandomOffset;
 transform.position = h;
 
-float hy = myitigime.TargetY + 0.3f;
 Vector3 y = transform.position;
-y.y = hy;
+y.y = myitigime.TargetY + 0.3f;
 transform.position = y;
 
-int hz = 0 ;
 	Vector3 z = transform.position;
-	z.z = hz;
+	z.z = 0;
 	transform.position = z;
 	}
 

@@ -36,7 +36,7 @@ public class WallSensor : UnityEngine.MonoBehaviour
         wallHit = new UnityEngine.RaycastHit();
         this.kabeari = 0;
         this.EnemyInLine = 0;
-        if (UnityEngine.Physics.Raycast(new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, ((UnityEngine.Component)this).transform.position.y, 0), new UnityEngine.Vector3(0, 0, -1), out wallHit, 10)) 
+        if (UnityEngine.Physics.Raycast(new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, 0), new UnityEngine.Vector3(0, 0, -1), out wallHit, 10)) 
         {
             if ((wallHit.collider.gameObject.tag == "kabe")) 
             {
@@ -44,7 +44,7 @@ public class WallSensor : UnityEngine.MonoBehaviour
             }
             UnityEngine.RaycastHit frontHit;
             frontHit = new UnityEngine.RaycastHit();
-            if ((UnityEngine.Physics.Raycast(new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, ((UnityEngine.Component)this).transform.position.y, ((UnityEngine.Component)this).transform.position.z), new UnityEngine.Vector3(0, 0, 0.1F), out frontHit, 100) 
+            if ((UnityEngine.Physics.Raycast(new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), new UnityEngine.Vector3(0, 0, 0.1F), out frontHit, 100) 
                         && (Gadget.FrameMode == 5))) 
             {
                 if ((frontHit.collider.gameObject.tag == "teki")) 
@@ -63,21 +63,21 @@ public class WallSensor : UnityEngine.MonoBehaviour
 
         }
 
-        if ((((UnityEngine.Component)this).transform.position.x > pyidou.WorldX)) 
+        if ((this.transform.position.x > pyidou.WorldX)) 
         {
-            this.OffsetX = (((UnityEngine.Component)this).transform.position.x - pyidou.WorldX);
+            this.OffsetX = (this.transform.position.x - pyidou.WorldX);
         }
-        if ((((UnityEngine.Component)this).transform.position.y > pyidou.WorldY)) 
+        if ((this.transform.position.y > pyidou.WorldY)) 
         {
-            this.OffsetY = (((UnityEngine.Component)this).transform.position.y - pyidou.WorldY);
+            this.OffsetY = (this.transform.position.y - pyidou.WorldY);
         }
-        if ((((UnityEngine.Component)this).transform.position.x <= pyidou.WorldX)) 
+        if ((this.transform.position.x <= pyidou.WorldX)) 
         {
-            this.OffsetX = (pyidou.WorldX - ((UnityEngine.Component)this).transform.position.x);
+            this.OffsetX = (pyidou.WorldX - this.transform.position.x);
         }
-        if ((((UnityEngine.Component)this).transform.position.y <= pyidou.WorldY)) 
+        if ((this.transform.position.y <= pyidou.WorldY)) 
         {
-            this.OffsetY = (pyidou.WorldY - ((UnityEngine.Component)this).transform.position.y);
+            this.OffsetY = (pyidou.WorldY - this.transform.position.y);
         }
         this.hanare = (this.OffsetX + this.OffsetY);
         if ((this.hanare > 2.5F)) 
@@ -88,7 +88,7 @@ public class WallSensor : UnityEngine.MonoBehaviour
         {
             this.hanare2 = 1;
         }
-        ((UnityEngine.Component)this).transform.Rotate(0, 0, 1);
+        this.transform.Rotate(0, 0, 1);
          // 当たっていない 
         this.Active = 0;
         if ((((Gadget.bamen == 9) 
@@ -116,11 +116,11 @@ public class WallSensor : UnityEngine.MonoBehaviour
         }
         if ((this.Active == 1)) 
         {
-            ((UnityEngine.Component)this).renderer.material = this.mate_no01;
+            this.renderer.material = this.mate_no01;
         }
         if ((this.Active == 0)) 
         {
-            ((UnityEngine.Component)this).renderer.material = this.mate_no02;
+            this.renderer.material = this.mate_no02;
         }
     }
 

@@ -252,7 +252,7 @@ public class Fingertip2 : MonoBehaviour {
 		hanare=OffsetX+OffsetY;
 		if (hanare > 2.5)hanare2=0;
 		if (hanare <= 2.5)hanare2=1;
-		if (Gadget.FrameMode != 5)hanare2=0;
+		if (Gadget.UseMode != 5)hanare2=0;
 		
 		if(EnemyAhead == 1)hanare2=1;
 		
@@ -460,7 +460,7 @@ public class Fingertip2 : MonoBehaviour {
 		if(PushState == 1){
 				PlayKoukaSound();
 			SpawnBom();PushState = 2;Gadget.bamen=10;
-			if(Gadget.gajye_cost[Gadget.FrameMode2] < 9999)Gadget.gajye_cost[Gadget.FrameMode2]=Gadget.gajye_cost[Gadget.FrameMode2]-1;
+			if(Gadget.gajye_cost[Gadget.UseSlot] < 9999)Gadget.gajye_cost[Gadget.UseSlot]=Gadget.gajye_cost[Gadget.UseSlot]-1;
 		}
 		
 		
@@ -470,10 +470,10 @@ public class Fingertip2 : MonoBehaviour {
 		if (0 < Input.touchCount) {
 			if (Input.GetTouch(0).phase == TouchPhase.Moved) {
 		          if(gameObject == Gadget.selectedGameObject){
-		          	if (PushState == 0 && Gadget.FrameMode == 8 && 6==Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.FrameMode2] > 0)PushState = 1;
-			if (PushState == 0 && Gadget.FrameMode == Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.FrameMode2] > 0){
-				if (Gadget.mahou==0 && Gadget.FrameMode == 5 && EnemyAhead==0 && hanare2 == 0)PushState = 1;
-				if (Gadget.mahou==0 && Gadget.FrameMode != 5 )PushState = 1;
+		          	if (PushState == 0 && Gadget.UseMode == 8 && 6==Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.UseSlot] > 0)PushState = 1;
+			if (PushState == 0 && Gadget.UseMode == Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.UseSlot] > 0){
+				if (Gadget.mahou==0 && Gadget.UseMode == 5 && EnemyAhead==0 && hanare2 == 0)PushState = 1;
+				if (Gadget.mahou==0 && Gadget.UseMode != 5 )PushState = 1;
 				if (Gadget.mahou < 200 && Gadget.mahou > 0 && hanare2==0)PushState = 1;
 				if (Gadget.mahou > 200 && Gadget.mahou < 400 && kabeari==0)PushState = 1;
 			}
@@ -488,11 +488,11 @@ public class Fingertip2 : MonoBehaviour {
 		if(gameObject == Gadget.selectedGameObject){
 		if(Input.GetMouseButtonDown(0)){
 			
-			if (PushState == 0 && Gadget.FrameMode == 8 && 6==Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.FrameMode2] > 0)PushState = 1;
-			if (PushState == 0 && Gadget.FrameMode == Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.FrameMode2] > 0){
-				if (Gadget.mahou==0 && Gadget.FrameMode == 5 && EnemyAhead==0 && hanare2 == 0)PushState = 1;
-				if (Gadget.FrameMode == 8 && 6==Mode)PushState = 1;
-				if (Gadget.mahou==0 && Gadget.FrameMode != 5 )PushState = 1;
+			if (PushState == 0 && Gadget.UseMode == 8 && 6==Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.UseSlot] > 0)PushState = 1;
+			if (PushState == 0 && Gadget.UseMode == Mode && Gadget.bamen == 9 && Gadget.gajye_cost[Gadget.UseSlot] > 0){
+				if (Gadget.mahou==0 && Gadget.UseMode == 5 && EnemyAhead==0 && hanare2 == 0)PushState = 1;
+				if (Gadget.UseMode == 8 && 6==Mode)PushState = 1;
+				if (Gadget.mahou==0 && Gadget.UseMode != 5 )PushState = 1;
 				if (Gadget.mahou < 200 && Gadget.mahou > 0 && hanare2==0)PushState = 1;
 				if (Gadget.mahou > 200 && Gadget.mahou < 400 && kabeari==0)PushState = 1;
 			}

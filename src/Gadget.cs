@@ -315,10 +315,10 @@ public partial class Gadget : MonoBehaviour
 	private int ScratchIndex = 0;
 
 	[System.NonSerialized]
-	public static int FrameMode = 0;
+	public static int UseMode = 0;
 
 	[System.NonSerialized]
-	public static int FrameMode2 = 0;
+	public static int UseSlot = 0;
 
 	[System.NonSerialized]
 	public static int Element = 0;

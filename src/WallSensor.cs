@@ -45,7 +45,7 @@ public class WallSensor : UnityEngine.MonoBehaviour
             UnityEngine.RaycastHit frontHit;
             frontHit = new UnityEngine.RaycastHit();
             if ((UnityEngine.Physics.Raycast(new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), new UnityEngine.Vector3(0, 0, 0.1F), out frontHit, 100) 
-                        && (Gadget.FrameMode == 5))) 
+                        && (Gadget.UseMode == 5))) 
             {
                 if ((frontHit.collider.gameObject.tag == "teki")) 
                 {
@@ -92,8 +92,8 @@ public class WallSensor : UnityEngine.MonoBehaviour
          // 当たっていない 
         this.Active = 0;
         if ((((Gadget.bamen == 9) 
-                    && (Gadget.FrameMode == 5)) 
-                    && (((Gadget.FrameMode == this.kata) 
+                    && (Gadget.UseMode == 5)) 
+                    && (((Gadget.UseMode == this.kata) 
                         && (this.hanare2 == 0)) 
                         && ((this.kabeari == 0) 
                         && (this.EnemyInLine == 0))))) 
@@ -101,14 +101,14 @@ public class WallSensor : UnityEngine.MonoBehaviour
             this.Active = 1;
         }
         if ((((Gadget.bamen == 9) 
-                    && (Gadget.FrameMode != 5)) 
-                    && ((Gadget.FrameMode == this.kata) 
+                    && (Gadget.UseMode != 5)) 
+                    && ((Gadget.UseMode == this.kata) 
                     && (this.kabeari == 0)))) 
         {
             this.Active = 1;
         }
         if ((((Gadget.bamen == 9) 
-                    && (Gadget.FrameMode == 8)) 
+                    && (Gadget.UseMode == 8)) 
                     && ((6 == this.kata) 
                     && (this.kabeari == 0)))) 
         {

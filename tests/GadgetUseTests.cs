@@ -34,12 +34,12 @@ public class GadgetUseTests
 		Arm(9, 1, 0, 2);
 	}
 
-	// The gadget menu's output: bamen, the gadget's kind (FrameMode), its slot (FrameMode2 = 3), mahou, uses left.
-	static void Arm(int bamen, int frameMode, int mahou, int uses)
+	// The gadget menu's output: bamen, the gadget's kind (UseMode), its slot (UseSlot = 3), mahou, uses left.
+	static void Arm(int bamen, int useMode, int mahou, int uses)
 	{
 		Gadget.bamen = bamen;
-		Gadget.FrameMode = frameMode;
-		Gadget.FrameMode2 = 3;
+		Gadget.UseMode = useMode;
+		Gadget.UseSlot = 3;
 		Gadget.mahou = mahou;
 		Gadget.gajye_cost[3] = uses;
 	}

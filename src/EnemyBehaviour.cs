@@ -806,7 +806,7 @@ public class EnemyBehaviour : MonoBehaviour {
 		   }
 		  
 		
-		if(Gadget.Wobble ==1 && Gadget.batorubamen==1)
+		if(Gadget.batorukomando ==1 && Gadget.batorubamen==1)
 		{
 		
 				//タッチ

@@ -361,7 +361,7 @@ public partial class Gadget : MonoBehaviour
 	public static int koudou = 0;
 
 	[System.NonSerialized]
-	public static int Wobble = 0;
+	public static int batorukomando = 0;
 
 	[System.NonSerialized]
 	public static int dame = 0;

@@ -17,7 +17,7 @@ public class RotatingFrameA : MonoBehaviour
 	public virtual void Update()
 	{
 		base.transform.Rotate(0f, 0f, 1f);
-		if (Gadget.Wobble == 1 && Gadget.batorubamen == 1)
+		if (Gadget.batorukomando == 1 && Gadget.batorubamen == 1)
 		{
 			base.renderer.material = mate_no01;
 		}

@@ -17,7 +17,7 @@ public class RotatingFrameB : MonoBehaviour
 	public virtual void Update()
 	{
 		base.transform.Rotate(0f, 0f, 1f);
-		if (Gadget.Wobble == 2 && Gadget.batorubamen == 1)
+		if (Gadget.batorukomando == 2 && Gadget.batorubamen == 1)
 		{
 			base.renderer.material = mate_no01;
 		}

@@ -33,7 +33,7 @@ public class TouchMover : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 posY;
         UnityEngine.Vector3 posZ;
         UnityEngine.Vector3 hiddenPos;
-        if((Gadget.Wobble == 3)) 
+        if((Gadget.batorukomando == 3)) 
         {
             posX = this.transform.position;
             posX.x = batorumyugoki.PositionX - 4;
@@ -52,7 +52,7 @@ public class TouchMover : UnityEngine.MonoBehaviour
             this.transform.position = hiddenPos;
         }
         this.transform.Rotate(0, 0, 1);
-        if (((Gadget.Wobble == 3) 
+        if (((Gadget.batorukomando == 3) 
                     && (Gadget.batorubamen == 1)))
         {
             this.renderer.material = this.mate_no01;
@@ -78,7 +78,7 @@ public class TouchMover : UnityEngine.MonoBehaviour
             this.PlaySound();
             this.osu = 2;
         }
-        if (((Gadget.Wobble == 3) 
+        if (((Gadget.batorukomando == 3) 
                     && (Gadget.batorubamen == 1))) 
         {
             if (UnityEngine.Input.touchCount > 0) 

@@ -36,7 +36,7 @@ public class TouchReleaseSound : MonoBehaviour
             this.oto();
             SoundState = 2;
         }
-        if (Gadget.Wobble == 2 && Gadget.batorubamen == 1) {
+        if (Gadget.batorukomando == 2 && Gadget.batorubamen == 1) {
             if (0 < Input.touchCount) {
                 if (Input.GetTouch(0).phase == TouchPhase.Began && this.gameObject == Gadget.selectedGameObject && SoundState == 0) {
                     this.rigidbody.isKinematic = false;

@@ -404,7 +404,7 @@ public class WeaponController : MonoBehaviour {
 	
 	public virtual void FixedUpdate (){
 		
-		if (Gadget.Wobble==3)
+		if (Gadget.batorukomando==3)
 		{
 			Vector3 pos = transform.position;
 			pos.x = -1000;
@@ -419,7 +419,7 @@ public class WeaponController : MonoBehaviour {
 			     if(Gadget.batorubamen==3) SpawnBuki2();}
 		}
 		GetComponent<Renderer>().material.color = new Color(Fade, Fade, Fade, Fade);
-		if (!(Gadget.Wobble==3))
+		if (!(Gadget.batorukomando==3))
 		{
 			if(katati ==1)
 			{
@@ -532,7 +532,7 @@ public class WeaponController : MonoBehaviour {
 		{
 			if(itido>0)itido=itido+1;
 			if(itido>1)Gadget.batorubamen=0;
-			if(Gadget.Wobble==1)
+			if(Gadget.batorukomando==1)
 			{
 				 Vector3 pos = transform.position;
 				 pos.x=pos.x-0.2f;

@@ -13,7 +13,7 @@ public class BattleTests
 	static Vector2 Offset(GameObject g) { return g.renderer.material.GetTextureOffset("_MainTex"); }
 
 	// Level 1 with the battle's objects; batorumyugoki (the player in battle) stands right of the camera.
-	static void Battle(int komando = 1, int enemies = 1)
+	static void Battle(int command = 1, int enemies = 1)
 	{
 		foreach (Array a in new Array[] { Gadget.EnemyHitPoints, Gadget.tekinoe, Gadget.tekitaisei, Gadget.EnemyOpposed, Gadget.tekiitai, Gadget.EnemyTurnOrders,
 			Gadget.EnemySkills, Gadget.EnemySkills2, Gadget.EnemySkills3, Gadget.tekiatk, Gadget.tekimp, Gadget.mydame, Gadget.GadgetSlot1, Gadget.gajye_cost })
@@ -57,7 +57,7 @@ public class BattleTests
 		Make("rosia2", -500, 0, 0, typeof(Renderer), typeof(rosia3));
 		Make("kirakira", -500, 0, 0, typeof(Renderer), typeof(AudioSource), typeof(kirakirakesu));
 		Make("kirakira2", -500, 0, 0, typeof(Renderer), typeof(sugukieru));
-		Gadget.batorukomando = komando;
+		Gadget.batorukomando = command;
 		Gadget.EnemyCount = enemies;
 		Gadget.batorubamen = 0;
 		Gadget.TurnOrder = 0;
